@@ -35,7 +35,7 @@ namespace PawnManagement
                 "temp1 as interestRate,temp2 as Interest,temp3 as finalinterest,temp4 as redemptionamount " +
                 " " +
                 " from tblpledge where redeemed = 'Y' and (BankCode is not null and BankCode <> '')";
-            DataTable dtArticles = SQLHelper.GetDataTable(strSql, out strErrorMessage);
+            DataTable dtArticles = SQLHelper.GetDataTable(strSql, ref strErrorMessage);
             if (strErrorMessage != "")
             {
                 // Errors are logged under the label "form interest.refresGrid", not this method's
@@ -141,7 +141,7 @@ namespace PawnManagement
                 " where BillDate = @BillDate order by shopcode,billnumber ";
             List<OleDbParameter> lstPara = new List<OleDbParameter>();
             lstPara.Add(new OleDbParameter("BillDate", BILLDATE));
-            dtPledge = SQLHelper.GetDataTable(strSql, lstPara, out message);
+            dtPledge = SQLHelper.GetDataTable(strSql, lstPara, ref message);
 
             double sumamount = 0;
             double sumintrest = 0;
@@ -203,7 +203,7 @@ namespace PawnManagement
                 " where BillDate = @BillDate order by shopcode,billnumber";
             List<OleDbParameter> lstPara = new List<OleDbParameter>();
             lstPara.Add(new OleDbParameter("BillDate", BILLDATE));
-            dtRedemption = SQLHelper.GetDataTable(strSql, lstPara, out message);
+            dtRedemption = SQLHelper.GetDataTable(strSql, lstPara, ref message);
             double sumamount = 0;
             double sumintrest = 0;
             if (dtRedemption != null && dtRedemption.Rows.Count > 0)
@@ -359,7 +359,7 @@ namespace PawnManagement
             string strSql = "select * from tblsettings";
 
             DataTable dtsettings = new DataTable();
-            dtsettings = SQLHelper.GetDataTable(strSql, out message);
+            dtsettings = SQLHelper.GetDataTable(strSql, ref message);
             if (message != "")
             {
                 // Read failures are only logged under "form main.getIndividualWeight". No field is
@@ -652,7 +652,7 @@ namespace PawnManagement
             string strSql = "Delete from tblvouchers where voucherdate <= @voucherdate";
             List<OleDbParameter> lstPara = new List<OleDbParameter>();
             lstPara.Add(new OleDbParameter("voucherdate", deleteRokadBefore));
-            string result = SQLHelper.RunCommand(strSql, lstPara, out message);
+            string result = SQLHelper.RunCommand(strSql, lstPara, ref message);
             if (result == "Done")
             {
                 // The status text is set only when RunCommand returns "Done". Any other result
@@ -667,7 +667,7 @@ namespace PawnManagement
             string strSql = "Delete from tblRokadDetails where RokadDate <= @voucherdate";
             List<OleDbParameter> lstPara = new List<OleDbParameter>();
             lstPara.Add(new OleDbParameter("voucherdate", deleteRokadBefore));
-            string result = SQLHelper.RunCommand(strSql, lstPara, out message);
+            string result = SQLHelper.RunCommand(strSql, lstPara, ref message);
             if (result == "Done")
             {
                 // The rokad-details delete runs after the voucher delete, so when both succeed

@@ -235,7 +235,7 @@ namespace PawnManagement
 
             // Every statement runs in one transaction. The result string is "Done" on success;
             // anything else is shown to the user as the error text.
-            string strQuery = SQLHelper.RunTransaction(lstQuery, lstParameters, out strMessage);
+            string strQuery = SQLHelper.RunTransaction(lstQuery, lstParameters, ref strMessage);
 
             if (strQuery == "Done")
             {

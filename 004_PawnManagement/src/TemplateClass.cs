@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using ZeeExceptionLoggingUtility;
 using System.Web;
 using System.Net.Mail;
 using SmsLibrary;

@@ -6,11 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms; 
 using System.Data.Sql;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
-using CustomDataGridView;
-using SampleWinApp.DataSetPledgeAppraisalTableAdapters;
-using CrystalDecisions.Shared;
 using Newtonsoft.Json;
 
 namespace PawnManagement.Classes.PawnManagementClasses
