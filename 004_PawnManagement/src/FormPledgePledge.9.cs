@@ -15,42 +15,7 @@ namespace PawnManagement
 {
     public partial class FormPledgePledge : Form
     {
-        string oldValues;
-        string voucherCode;
-        string voucherCodeInterestGirvi;
-        string voucherName;
-        string voucherNameInterestGirvi;
-        MelbeRen.DataGridViewEx dgvArticles;
-        TextBox tbxTotalInterest;
-        TextBox tbxOldBillNumber;
-        TextBox tbxweight;
-        TextBox tbxDeductions;
-        ComboBox cbType;
-        TextBox tbxNetWeight;
-        TextBox tbxReminder;
-        TextBox tbxAmount;
-        TextBox tbxValue;
-        TextBox tbxPureWeight;
-        ComboBox cbShopCodes;
-        TextBox tbxBillNumber;
-        TextBox tbxPincode;
-        TextBox tbxCustomerCode;
-        TextBox tbxAddress1;
-        TextBox tbxNumber;
-        TextBox tbxAddress2;
-        TextBox tbxAddress3;
-        TextBox tbxPhoneNumber;
-        TextBox tbxCity;
-        TextBox tbxReleaseDate;
-        TextBox tbxPurpose;
-        TextBox tbxIncome;
-        MaskedTextBox tbxBillDate;
-        TextBox tbxInteresRate;
-        ComboBox cbInterestScheme;
-
         string strNewValues;
-        string strCustomerName;
-        string symbolToPrintAsInterestRate;
         #region update
         /// <summary>
         /// Saves an edited pledge as one transaction: delete the article lines, re-insert them from

@@ -78,6 +78,53 @@ namespace PawnManagement
         double totalInterest;
 
         private DataTable dtPrintNotice, dtPendingPledge, dtPendingPledgeDetails;
+
+        // "NEW PLEDGE", "OLD PLEDGE" or "PLEDGE EDIT"; FormMain's side grid is reached through mainFormInstance.
+        string formType;
+        FormMain mainFormInstance;
+        string strDontSave;
+        string defaultCustomerCode = "";
+        bool seriesChanged;
+        bool boolFormClosing;
+        bool calculateCompoundInterest;
+        int escapeCount, comboboxEnterCount, count;
+        object[] pendingArgs;
+        double totalRedemptionAmount;
+        string ledgerName, ledgerNameInterest;
+        string oldValuesArticles;
+        List<string> lstArticles, lstarticlesDescription, lstAddress;
+
+        public FormPledgePledge(string formType, FormMain mainForm)
+        {
+            InitializeComponent();
+            this.formType = formType;
+            mainFormInstance = mainForm;
+            dtPrintNotice = new DataTable();
+            dtPendingPledgeDetails = new DataTable();
+        }
+
+        /// <summary>
+        /// The article grid's columns. Cells are also read by index, so the order is fixed: item,
+        /// description and HUID (Hr), then purity, gross, deduction, net and pure weight when each
+        /// article has its own weights, and the number last.
+        /// </summary>
+        private void dgvArticles_AddColumns_And_Do_Formatting()
+        {
+            dgvArticles.Columns.Add("colArticles", "Articles");
+            dgvArticles.Columns.Add("colArticlesDetails", "Description");
+            dgvArticles.Columns.Add("colHiddenRemarks", "HUID");
+            if (FormMain.boolwithIndividualWeight)
+            {
+                dgvArticles.Columns.Add("colPurity", "Purity");
+                dgvArticles.Columns.Add("colGrossWeight", "Gross Wt");
+                dgvArticles.Columns.Add("colDeduction", "Deduction");
+                dgvArticles.Columns.Add("colNetWeight", "Net Wt");
+                dgvArticles.Columns.Add("colPureWeight", "Pure Wt");
+            }
+            dgvArticles.Columns.Add("colNo", "Num");
+            foreach (DataGridViewColumn column in dgvArticles.Columns)
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
         private void saveInMultipleRelease()
         {
             // Columns of this row must match the column order of FormMultipleReleaseNew.dtPledge;
