@@ -2,8 +2,6 @@ using System;
 using System.Net;
 using System.IO;
 using Newtonsoft.Json;
-using MySql.Data.MySqlClient;
-using ZeeExceptionLoggingUtility;
 using System.Windows;
 
 public class GoogleDriveUploader

@@ -138,7 +138,7 @@ namespace PawnManagement
                         // Every field is parsed from its string form, so a null or non-numeric
                         // Amount, InterestRate, StartCompoundingAfter or CompoundingInterval
                         // throws and ends the whole run in the catch below, not just this row.
-                        DataTable dtInterestCalcultaion = InterestCalculationClass.return_DataTable_Calculate_Interest(
+                        DataTable dtInterestCalcultaion = PawnManagement.Classes.PawnManagementClasses.InterestCalculationClass.return_DataTable_Calculate_Interest(
                                 dr["ShopCode"].ToString(),
                                 dr["BillNumber"].ToString(),
                                 DateTime.Parse(dr["BillDate"].ToString()),

@@ -11,10 +11,8 @@ using OleDb = pm::System.Data.OleDb;
 
 namespace PawnManagement.Tests
 {
-    // The program's database classes, each on a fresh copy of the empty database that the build
-    // makes from the shipped schema.
-    [Collection("Database")]
-    public class DatabaseTests : IDisposable
+    // A fresh copy of the empty database that the build makes from the shipped schema, for each test.
+    public abstract class FreshDatabase : IDisposable
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         readonly string file = Path.GetTempFileName();
@@ -24,7 +22,7 @@ namespace PawnManagement.Tests
             return "Provider=Microsoft.ACE.OLEDB.12.0;Data Source  =" + path + ";Jet OLEDB:Database Password = YOUR_DB_PASSWORD";
         }
 
-        public DatabaseTests()
+        protected FreshDatabase()
         {
             File.Copy(Path.Combine(Bin, "Empty Database", "PawnManagement.accdb"), file, true);
             SQLHelper._strDBConnectionString = Connection(file);
@@ -33,13 +31,18 @@ namespace PawnManagement.Tests
 
         public void Dispose() { File.Delete(file); }
 
-        // Rows that the program's missing classes write, put in with the program's helper.
-        static void Run(string sql, params object[] values)
+        // Rows that the screens write, put in with the program's helper.
+        protected static void Run(string sql, params object[] values)
         {
             string error = "";
             Assert.Equal("Done", SQLHelper.RunCommand(sql, values.Select(v => new OleDb.OleDbParameter("p", v)).ToList(), ref error));
         }
+    }
 
+    // The program's database classes, each on a fresh database.
+    [Collection("Database")]
+    public class DatabaseTests : FreshDatabase
+    {
         [Fact]
         public void SQLHelper_ABadStatementReturnsItsError_AndAFailedTransactionWritesNothing()
         {

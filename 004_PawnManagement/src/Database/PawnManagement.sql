@@ -6,7 +6,7 @@
 --   Memo = MEMO COLLATE NOCASE, Long = INT, Double = DOUBLE, Date/Time = DATETIME.
 
 CREATE TABLE tblPledge (
-  ShopCode TEXT(255) COLLATE NOCASE, BillNumber TEXT(255) COLLATE NOCASE, BillDate DATETIME,
+  ID INTEGER PRIMARY KEY AUTOINCREMENT, ShopCode TEXT(255) COLLATE NOCASE, BillNumber TEXT(255) COLLATE NOCASE, BillDate DATETIME,
   CustomerCode TEXT(255) COLLATE NOCASE, CustomerName TEXT(255) COLLATE NOCASE, DoorNumber TEXT(255) COLLATE NOCASE,
   Addr1 TEXT(255) COLLATE NOCASE, Addr2 TEXT(255) COLLATE NOCASE, Addr3 TEXT(255) COLLATE NOCASE, City TEXT(255) COLLATE NOCASE,
   Pincode TEXT(255) COLLATE NOCASE, PhoneNumber TEXT(255) COLLATE NOCASE, AmountInWords TEXT(255) COLLATE NOCASE, Type TEXT(255) COLLATE NOCASE,
@@ -19,7 +19,8 @@ CREATE TABLE tblPledge (
   BankCode TEXT(255) COLLATE NOCASE, BankSerialNumber TEXT(255) COLLATE NOCASE, RedemptionDate DATETIME,
   RedemptionBillNumber TEXT(255) COLLATE NOCASE, PawnTicketStatus TEXT(255) COLLATE NOCASE, AuctionAmount DOUBLE, AuctionDate DATETIME,
   kdisnumber TEXT(255) COLLATE NOCASE, purchasedby TEXT(255) COLLATE NOCASE, AuctionedBy TEXT(255) COLLATE NOCASE,
-  noticecharge DOUBLE, othercharges DOUBLE, InterestLess DOUBLE, Discount DOUBLE);
+  noticecharge DOUBLE, othercharges DOUBLE, InterestLess DOUBLE, Discount DOUBLE, IntimationLetterSent TEXT(255) COLLATE NOCASE,
+  IntimationLetterSentOn DATETIME, IntimationLetterPostalIdOrMode TEXT(255) COLLATE NOCASE, IntimationLetterReceivedBy TEXT(255) COLLATE NOCASE);
 
 CREATE TABLE tblPledgeArticles (
   ShopCode TEXT(255) COLLATE NOCASE, BillNumber TEXT(255) COLLATE NOCASE, Articles TEXT(255) COLLATE NOCASE,
@@ -27,7 +28,7 @@ CREATE TABLE tblPledgeArticles (
   NetWeight DOUBLE, PureWeight DOUBLE, Num INT, CreatedBy TEXT(255) COLLATE NOCASE, CreatedOn TEXT(255) COLLATE NOCASE);
 
 CREATE TABLE tblRedemption (
-  ShopCode TEXT(255) COLLATE NOCASE, BillNumber TEXT(255) COLLATE NOCASE, PledgeBillNumber TEXT(255) COLLATE NOCASE,
+  ID INTEGER PRIMARY KEY AUTOINCREMENT, ShopCode TEXT(255) COLLATE NOCASE, BillNumber TEXT(255) COLLATE NOCASE, PledgeBillNumber TEXT(255) COLLATE NOCASE,
   CustomerCode TEXT(255) COLLATE NOCASE, BillDate DATETIME, Amount DOUBLE, Interest16 DOUBLE, temp3 DOUBLE, temp4 DOUBLE);
 
 CREATE TABLE tblCustomers (
@@ -144,7 +145,9 @@ CREATE TABLE tblsettings (
   PrintOfficeCopy TEXT(255) COLLATE NOCASE, PrintCustomerCopy TEXT(255) COLLATE NOCASE,
   PledgeWithoutBackgroundWorker TEXT(255) COLLATE NOCASE, Menusettings TEXT(255) COLLATE NOCASE, quickRelease TEXT(255) COLLATE NOCASE,
   CameraSetting TEXT(255) COLLATE NOCASE, OnlineBackup TEXT(255) COLLATE NOCASE, PawnTicketStatus TEXT(255) COLLATE NOCASE,
-  ReleaseInterestSetting TEXT(255) COLLATE NOCASE, SearchOption TEXT(255) COLLATE NOCASE);
+  ReleaseInterestSetting TEXT(255) COLLATE NOCASE, SearchOption TEXT(255) COLLATE NOCASE,
+  BillNumberSeries TEXT(255) COLLATE NOCASE, RokadDate DATETIME, RokadAutoEntry TEXT(255) COLLATE NOCASE,
+  autodeleteRokad TEXT(255) COLLATE NOCASE, prompt TEXT(255) COLLATE NOCASE, ValueAutoAdjust TEXT(255) COLLATE NOCASE);
 
 CREATE TABLE tblprintsettings (
   BankPledgeToBeReleasedTodayPrompt TEXT(255) COLLATE NOCASE, PrintFormatsCustomerCopy TEXT(255) COLLATE NOCASE,
@@ -215,18 +218,45 @@ CREATE TABLE tblShopDetails (
   Address2 TEXT(255) COLLATE NOCASE, Location TEXT(255) COLLATE NOCASE, City TEXT(255) COLLATE NOCASE,
   Pincode TEXT(255) COLLATE NOCASE, PhoneNumber1 TEXT(255) COLLATE NOCASE, RateOfInterest TEXT(255) COLLATE NOCASE,
   LedgerCode TEXT(255) COLLATE NOCASE, VoucherCode TEXT(255) COLLATE NOCASE, LedgerCodeInterest TEXT(255) COLLATE NOCASE,
-  VoucherCodeInterestGirvi TEXT(255) COLLATE NOCASE);
+  VoucherCodeInterestGirvi TEXT(255) COLLATE NOCASE, PledgeBillNumberSeries TEXT(255) COLLATE NOCASE, DefaultValue TEXT(255) COLLATE NOCASE);
 
-CREATE TABLE tblOrder (ColumnOrder MEMO COLLATE NOCASE, HideColumns MEMO COLLATE NOCASE);
+CREATE TABLE tblOrder (ScreenType TEXT(255) COLLATE NOCASE, ColumnOrder MEMO COLLATE NOCASE, HideColumns MEMO COLLATE NOCASE);
 
 CREATE TABLE tblLogin (Permissions MEMO COLLATE NOCASE);
+
+CREATE TABLE tblMenuSettings (menuitems MEMO COLLATE NOCASE);
+
+CREATE TABLE tblArticles (Articles TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblArticlesDescription (ArticlesDescription TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblArticlesSettings (
+  PledgeExpiringToday TEXT(255) COLLATE NOCASE, PledgeExpiringThisMonth TEXT(255) COLLATE NOCASE,
+  ViewCustomersScreen TEXT(255) COLLATE NOCASE, RemoveDuplicateCustomerScreen TEXT(255) COLLATE NOCASE,
+  PledgeScreen TEXT(255) COLLATE NOCASE, NoticeScreen TEXT(255) COLLATE NOCASE, LedgerScreen TEXT(255) COLLATE NOCASE,
+  BankInsideOutsideScreen TEXT(255) COLLATE NOCASE, AuctionReportsScreen TEXT(255) COLLATE NOCASE,
+  PledgeInLossScreen TEXT(255) COLLATE NOCASE, PledgeReportsScreen TEXT(255) COLLATE NOCASE,
+  RedemptionReportsScreen TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblGramRate (Type TEXT(255) COLLATE NOCASE, SaleRate INT, PledgeRate INT, Purity DOUBLE, Deduction DOUBLE);
+
+CREATE TABLE tblBiller (BillerName TEXT(255) COLLATE NOCASE, DefaultValue TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblCompanyDetails (CompanyCode TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblLedgerMaster (LedgerCode TEXT(255) COLLATE NOCASE, LedgerName TEXT(255) COLLATE NOCASE);
+
+CREATE TABLE tblVoucherMaster (VoucherCode TEXT(255) COLLATE NOCASE, VoucherName TEXT(255) COLLATE NOCASE);
 
 -- Start-up reads row 0 of these; every setting starts "off".
 INSERT INTO tblsettings (WithIndividualWeight, ReduceFirstMonthInterest, UseFingerPrint, PledgeScreenSimple,
   ViewPledgeAndRedemptionInSide, RemindIfNameAndAddressSame, RemindIfNameAddressAndDoorNumberSame,
   IncludeNoticeChargeInPledgeScreen, DisplayPledgeReportsTotal, SkipArticlesType, IncludeNoticeChargeInRedemptionScreen,
-  ShortCutButtonsVisible, quickRelease, Menusettings, OnlineBackup)
-  VALUES ('N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'OFF', 'NEVER');
+  ShortCutButtonsVisible, quickRelease, Menusettings, OnlineBackup, RokadAutoEntry, autodeleteRokad, prompt, ValueAutoAdjust)
+  VALUES ('N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'OFF', 'NEVER', 'N', 'NEVER', 'Y', '0');
+-- Each screen shows the Articles column until Articles Settings chooses another.
+INSERT INTO tblArticlesSettings VALUES ('Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles',
+  'Articles', 'Articles', 'Articles', 'Articles', 'Articles');
 INSERT INTO tblprintsettings (BankPledgeToBeReleasedTodayPrompt) VALUES ('N');
 INSERT INTO tblBackUp (BackUpPath, BackUpMode) VALUES ('', 'NEVER');
 INSERT INTO tblMonitor (inactivity) VALUES ('OFF');

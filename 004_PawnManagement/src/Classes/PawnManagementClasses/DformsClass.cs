@@ -57,7 +57,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
             }
             catch(Exception ex)
             {
-                System.Windows.MessageBox.Show("Error while trying to get Last Used form d3 Report");
+                System.Windows.Forms.MessageBox.Show("Error while trying to get Last Used form d3 Report");
                 PawnManagement.Forms.FormDisplayException obPawnManagement_Classes_FormDisplayException = new PawnManagement.Forms.FormDisplayException(ex);
                 obPawnManagement_Classes_FormDisplayException.Show();
                 return "ERROR";

@@ -1,4 +1,3 @@
-using CustomPanelControl;
 using PawnManagement.Forms;
 using System;
 using System.Collections.Generic;
