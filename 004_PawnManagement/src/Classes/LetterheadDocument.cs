@@ -59,10 +59,12 @@ namespace PawnManagement.Classes
             }
         }
 
+        /// <summary>
+        /// The picture is left to the clipboard, which may read it after this returns.
+        /// </summary>
         public void CopyToClipboard(int dpi)
         {
-            using (Bitmap bitmap = Render(dpi))
-                Clipboard.SetImage(bitmap);
+            Clipboard.SetImage(Render(dpi));
         }
 
         /// <summary>

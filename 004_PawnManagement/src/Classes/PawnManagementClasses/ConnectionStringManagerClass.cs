@@ -78,6 +78,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
                         {
                             if (System.IO.File.Exists(targetPath + "PawnManagement.accdb") == false)
                             {
+                                Directory.CreateDirectory(targetPath);
                                 File.Copy(Application.StartupPath + @"\Empty Database\PawnManagement.accdb",targetPath + "\\PawnManagement.accdb", true);
 
                             }
@@ -156,6 +157,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
                             // An unusable stored path is replaced with the Data folder, written
                             // with a trailing backslash.
                             File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + @"\PawnstarConnectionString\ConnectionString.txt", Application.StartupPath + @"\Data\");
+                            strPath = Application.StartupPath + @"\Data\";
                             AppStartup.strConnectionString = strPath;
                             AppStartup.boolConnectionStringInitialized = true;
                             FormMain.startUpPath = strPath;
@@ -184,12 +186,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
                          + Application.StartupPath + @"\Data\"
                          + "PawnManagement.accdb;Jet OLEDB:Database Password = YOUR_DB_PASSWORD";
 
-                        // This overwrites the text written just above with the path minus its
-                        // trailing backslash. Appending "PawnManagement.accdb" to that later gives
-                        // a wrong file name.
-                        File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + @"\PawnstarConnectionString\ConnectionString.txt", Application.StartupPath + @"\Data");
-
-                        strPath = Application.StartupPath + @"\Data";
+                        strPath = Application.StartupPath + @"\Data\";
                         FormMain.startUpPath = strPath;
                         AppStartup.strConnectionString = strPath;
                         AppStartup.boolConnectionStringInitialized = true;
