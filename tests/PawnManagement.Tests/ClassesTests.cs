@@ -226,6 +226,7 @@ namespace PawnManagement.Tests
             Assert.Equal("", PawnManagementClass.getBillNumberSEriesSEttings());
             Assert.Equal("0", PawnManagementClass.getValueAutoAdjustSetting());
             Assert.Equal("Articles", PawnManagementClass.getArticlesSettings().Rows[0]["PledgeScreen"]);
+            Assert.Contains("tblGramRate", PawnManagementClass.getTableNameS().Rows.Cast<DataRow>().Select(r => r["TABLE_NAME"]));
         }
 
         [Fact]
