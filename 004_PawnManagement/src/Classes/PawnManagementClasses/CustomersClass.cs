@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Linq;
 
 namespace PawnManagement.Classes.PawnManagementClasses
 {
@@ -80,6 +81,35 @@ namespace PawnManagement.Classes.PawnManagementClasses
         public static string getRelationNameOfThisCustomer(string strCustomerCode)
         {
             return getColumn("RelationName", strCustomerCode);
+        }
+
+        /// <summary>
+        /// The code for a new customer: one above the highest numeric code, "1" for the first.
+        /// </summary>
+        public static string getNewCustomerCode()
+        {
+            string strError = "";
+            DataTable dt = SQLHelper.GetDataTable("select cid from tblCustomers", ref strError);
+            long max = 0, number;
+            if (dt != null)
+                foreach (DataRow dr in dt.Rows)
+                    if (long.TryParse(dr["cid"].ToString(), out number) && number > max)
+                        max = number;
+            return (max + 1).ToString();
+        }
+
+        /// <summary>
+        /// Adds the customer under the code, or edits the one with it: the values by column name.
+        /// </summary>
+        public static string return_string_Save_Customer(string strCustomerCode, Dictionary<string, string> dictValues, bool boolAdd, ref string strError)
+        {
+            List<string> lstColumns = dictValues.Keys.ToList();
+            List<OleDbParameter> Params = lstColumns.Select(c => new OleDbParameter(c, dictValues[c])).ToList();
+            Params.Add(new OleDbParameter("cid", strCustomerCode));
+            string strQuery = boolAdd
+                ? "insert into tblCustomers (" + string.Join(", ", lstColumns) + ", cid) values (" + string.Join(", ", lstColumns.Select(c => "@" + c)) + ", @cid)"
+                : "update tblCustomers set " + string.Join(", ", lstColumns.Select(c => c + " = @" + c)) + " where cid = @cid";
+            return SQLHelper.RunCommand(strQuery, Params, ref strError);
         }
     }
 }
