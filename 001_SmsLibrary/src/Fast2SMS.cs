@@ -3,6 +3,7 @@ using System.Text;
 using System.Net;
 using System.Data;
 using System.Collections.Specialized;
+using System.Configuration;
 
 namespace SmsLibrary
 {
@@ -12,6 +13,11 @@ namespace SmsLibrary
     /// </summary>
     public class Fast2SMS
     {
+        /// <summary>
+        /// The gateway's base address: the program's appSettings entry SmsGatewayAddress, else the
+        /// gateway's own.
+        /// </summary>
+        public static string strGatewayAddress = ConfigurationManager.AppSettings["SmsGatewayAddress"] ?? "https://bulk9.com/dev/";
         string sKey = "";
         string sDestNumber = "";
         string sSenderID = "";
@@ -26,7 +32,7 @@ namespace SmsLibrary
                 WebClient client = new WebClient();
                 // The values are joined into the query string as given. The "%7C" added after the
                 // variables is a URL-encoded "|" that ends the variable list.
-                strResult = client.DownloadString("https://bulk9.com/dev/api?authorization=" + sKey + "&route=dlt&sender_id=" + sSenderID + "&message=" + strMessageId + "&variables_values=" + strVariables + "%7C&flash=0&numbers=" + sDestNumber);
+                strResult = client.DownloadString(strGatewayAddress + "api?authorization=" + sKey + "&route=dlt&sender_id=" + sSenderID + "&message=" + strMessageId + "&variables_values=" + strVariables + "%7C&flash=0&numbers=" + sDestNumber);
             }
             catch (Exception e)
             {
@@ -46,7 +52,7 @@ namespace SmsLibrary
                     values.Add("authorization", sKey);
                     values.Add("Content - Type", " application / json");
                     values.Add("route", "dlt");
-                    var response = client.UploadValues("https://bulk9.com/dev/custom?", "POST", values);
+                    var response = client.UploadValues(strGatewayAddress + "custom?", "POST", values);
                     // The reply bytes are decoded as UTF-8 text.
                     strResult = System.Text.Encoding.UTF8.GetString(response);
                 }

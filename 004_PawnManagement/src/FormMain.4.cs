@@ -491,6 +491,8 @@ namespace PawnManagement
 
         private void sendSmsToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
+            FormSendSms frm = new FormSendSms();
+            frm.ShowDialog();
         }
 
         private void udhrathToolStripMenuItem_Click_1(object sender, EventArgs e)

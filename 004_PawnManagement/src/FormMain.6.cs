@@ -604,7 +604,8 @@ namespace PawnManagement
 
         private void sMSTemplateSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            FormMessageTemplateMaster frm = new FormMessageTemplateMaster();
+            frm.ShowDialog();
         }
 
         private void sMSSettingToolStripMenuItem_Click(object sender, EventArgs e)

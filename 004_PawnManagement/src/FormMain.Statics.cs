@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace PawnManagement
@@ -21,5 +22,20 @@ namespace PawnManagement
         /// Until a licence sets it, no bill date is before it, so no pledge can be saved.
         /// </summary>
         public static DateTime licenceValidTill = DateTime.MinValue;
+
+        /// <summary>
+        /// Run at start: the SMS gateway account that messages are sent with is Message Master's
+        /// default account.
+        /// </summary>
+        public static void getSmsSettings()
+        {
+            DataTable dtSms = MessageMaster.getDefaultUserNameDataTable();
+            if (dtSms != null && dtSms.Rows.Count > 0)
+            {
+                strSMSUserName = dtSms.Rows[0]["UserName"].ToString();
+                strSMSHash = dtSms.Rows[0]["Hash"].ToString();
+                strSmsApiKey = dtSms.Rows[0]["ApiKey"].ToString();
+            }
+        }
     }
 }

@@ -1,15 +1,20 @@
 using System;
 using System.Net;
 using System.IO;
+using System.Configuration;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System.Windows;
 
 public class GoogleDriveUploader
 {
-    private const string UploadUrl = "https://www.googleapis.com/upload/drive/v3/files?uploadType=resumable";
-    private const string TokenUrl = "https://oauth2.googleapis.com/token";
+    // The program's appSettings entries GoogleDriveUploadAddress and GoogleDriveTokenAddress, else
+    // Google's own addresses.
+    internal static string UploadUrl = ConfigurationManager.AppSettings["GoogleDriveUploadAddress"] ?? "https://www.googleapis.com/upload/drive/v3/files?uploadType=resumable";
+    internal static string TokenUrl = ConfigurationManager.AppSettings["GoogleDriveTokenAddress"] ?? "https://oauth2.googleapis.com/token";
 
-    private readonly string _accessToken;
+    // Set again by RefreshAccessToken, so the upload that follows uses the new token.
+    private string _accessToken;
     private readonly string _filePath;
     private readonly string _mimeType;
     private readonly GoogleCredentials _credentials;
@@ -46,14 +51,18 @@ public class GoogleDriveUploader
         {
             string responseText = reader.ReadToEnd();
             TokenResponse tokenResponse = JsonConvert.DeserializeObject<TokenResponse>(responseText);
-            return tokenResponse.access_token;
+            _accessToken = tokenResponse.access_token;
+            return _accessToken;
         }
     }
 
-    public void UploadFile()
+    /// <summary>
+    /// Returns the id Drive gives the uploaded file.
+    /// </summary>
+    public string UploadFile()
     {
         string uploadUrl = InitiateResumableUpload();
-        UploadFileInChunks(uploadUrl);
+        return UploadFileInChunks(uploadUrl);
     }
 
     private string InitiateResumableUpload()
@@ -121,7 +130,7 @@ public class GoogleDriveUploader
         }
     }
 
-    private void UploadFileInChunks(string sessionUri)
+    private string UploadFileInChunks(string sessionUri)
     {
         long totalBytes = new FileInfo(_filePath).Length;
         long bytesUploaded = 0;
@@ -149,6 +158,9 @@ public class GoogleDriveUploader
                     {
                         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(sessionUri);
                         request.Method = "PUT";
+                        // Drive's 308 "Resume Incomplete" is no redirect: followed as one, it is
+                        // raised as an exception instead of being answered below.
+                        request.AllowAutoRedirect = false;
                         request.Headers.Add("Authorization", $"Bearer {_accessToken}");
                         request.ContentType = _mimeType;
                         request.ContentLength = bytesRead;
@@ -163,7 +175,18 @@ public class GoogleDriveUploader
                             requestStream.Write(buffer, 0, bytesRead);
                         }
 
-                        using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                        HttpWebResponse chunkResponse;
+                        try
+                        {
+                            chunkResponse = (HttpWebResponse)request.GetResponse();
+                        }
+                        catch (WebException ex) when ((ex.Response as HttpWebResponse)?.StatusCode == (HttpStatusCode)308)
+                        {
+                            // Where .NET still raises the 308 as a WebException, its response is
+                            // the answer to this chunk.
+                            chunkResponse = (HttpWebResponse)ex.Response;
+                        }
+                        using (HttpWebResponse response = chunkResponse)
                         {
                             if (response.StatusCode == HttpStatusCode.OK ||
                                 response.StatusCode == HttpStatusCode.Created)
@@ -171,8 +194,11 @@ public class GoogleDriveUploader
                                 // Upload completed successfully
                                 Console.WriteLine("Upload completed successfully!");
                                 // A 200 or 201 ends the whole upload, including any bytes still
-                                // unread.
-                                return;
+                                // unread. Its body is the new file's metadata, with its id.
+                                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                                {
+                                    return (string)JObject.Parse(reader.ReadToEnd())["id"];
+                                }
                             }
                             else if (response.StatusCode == (HttpStatusCode)308) // Resume Incomplete
                             {
@@ -223,6 +249,8 @@ public class GoogleDriveUploader
                 }
             }
         }
+        // Every chunk was sent and Drive never answered that the file is whole.
+        throw new Exception("Upload incomplete: no file id returned from Google Drive");
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace PawnManagement.Tests
     public abstract class FreshDatabase : IDisposable
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
-        readonly string file = Path.GetTempFileName();
+        protected readonly string file = Path.GetTempFileName();
 
         static string Connection(string path)
         {

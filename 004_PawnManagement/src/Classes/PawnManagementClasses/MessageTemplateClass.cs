@@ -73,10 +73,8 @@ namespace PawnManagement.Classes.PawnManagementClasses
                  @TemplateName, @Template, @Variables, @Url, @TemplateId,
                  'N', 'Y',
                  @CreatedBy, @CreatedOn, @CreatedBy, @CreatedOn)";
-            // These eleven parameters bind to fifteen placeholders by position. Of the repeated
-            // names, only the first @CreatedBy and @CreatedOn line up with these values. The later
-            // ones depend on how the provider handles the shorter list, so check this before
-            // changing the order.
+            // Parameters bind to the placeholders by position, so @CreatedBy and @CreatedOn, each
+            // written twice (EditedBy/EditedOn, then CreatedBy/CreatedOn), are given twice.
             List<OleDbParameter> parameters = new List<OleDbParameter>
             {
                 new OleDbParameter("ServiceProviderId", serviceProviderId),
@@ -88,6 +86,8 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 new OleDbParameter("Variables", variables),
                 new OleDbParameter("Url", url),
                 new OleDbParameter("TemplateId", templateId),
+                new OleDbParameter("CreatedBy", createdBy),
+                new OleDbParameter("CreatedOn", DateTime.Now),
                 new OleDbParameter("CreatedBy", createdBy),
                 new OleDbParameter("CreatedOn", DateTime.Now)
             };
