@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Linq;
 
 namespace PawnManagement
 {
@@ -233,6 +234,76 @@ namespace PawnManagement
                 cmd.Parameters.AddWithValue("@ShopCode", row.ShopCode);
                 cmd.Parameters.AddWithValue("@BillNumber", row.PledgeBillNumber);
                 cmd.ExecuteNonQuery();
+            }
+        }
+    }
+
+    // ------------------------------------------------------------------
+    // The engine: runs the rules against the live database
+    // ------------------------------------------------------------------
+    /// <summary>
+    /// Runs the rules above in one connection and one transaction per call: Scan lists what they
+    /// find, Fix applies the fixes of the rows whose rule can fix them.
+    /// </summary>
+    public class DiscrepancyFixerEngine
+    {
+        public List<IIntegrityRule> Rules = new List<IIntegrityRule>
+        {
+            new OrphanRedemptionRule(), new PledgeNotFlaggedRedeemedRule(), new BackReferenceMismatchRule()
+        };
+
+        /// <summary>Every rule's findings; nothing is changed.</summary>
+        public List<DiscrepancyRow> Scan()
+        {
+            var rows = new List<DiscrepancyRow>();
+            Run((conn, txn) => { foreach (IIntegrityRule rule in Rules) rows.AddRange(rule.Detect(conn, txn)); });
+            return rows;
+        }
+
+        /// <summary>
+        /// Fixes each row that can be fixed. A fix that throws is reported in its result and the
+        /// others are still applied and committed.
+        /// </summary>
+        public List<FixResult> Fix(List<DiscrepancyRow> rows)
+        {
+            var results = new List<FixResult>();
+            Run((conn, txn) =>
+            {
+                foreach (DiscrepancyRow row in rows.Where(r => r.CanAutoFix))
+                {
+                    var result = new FixResult { Row = row };
+                    try
+                    {
+                        Rules.First(r => r.Type == row.Type).Fix(conn, txn, row);
+                        result.Success = true;
+                    }
+                    catch (Exception ex)
+                    {
+                        result.ErrorMessage = ex.Message;
+                    }
+                    results.Add(result);
+                }
+            });
+            return results;
+        }
+
+        /// <summary>Commits when the work ends, rolls back when it throws.</summary>
+        private static void Run(Action<OleDbConnection, OleDbTransaction> work)
+        {
+            using (var conn = new OleDbConnection(SQLHelper._strDBConnectionString))
+            {
+                conn.Open();
+                OleDbTransaction txn = conn.BeginTransaction();
+                try
+                {
+                    work(conn, txn);
+                    txn.Commit();
+                }
+                catch
+                {
+                    txn.Rollback();
+                    throw;
+                }
             }
         }
     }

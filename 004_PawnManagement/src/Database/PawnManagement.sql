@@ -151,7 +151,8 @@ CREATE TABLE tblsettings (
 
 CREATE TABLE tblprintsettings (
   BankPledgeToBeReleasedTodayPrompt TEXT(255) COLLATE NOCASE, PrintFormatsCustomerCopy TEXT(255) COLLATE NOCASE,
-  PrintFormatsCustomerCopyDefaultValue TEXT(255) COLLATE NOCASE);
+  PrintFormatsCustomerCopyDefaultValue TEXT(255) COLLATE NOCASE, AutoFillAmount TEXT(255) COLLATE NOCASE,
+  MaintainOldestBillNumber TEXT(255) COLLATE NOCASE);
 
 CREATE TABLE tblpledgeprintSettings (
   PrintFormats TEXT(255) COLLATE NOCASE, PrintFormatsDefaultValue TEXT(255) COLLATE NOCASE,
@@ -257,7 +258,7 @@ INSERT INTO tblsettings (WithIndividualWeight, ReduceFirstMonthInterest, UseFing
 -- Each screen shows the Articles column until Articles Settings chooses another.
 INSERT INTO tblArticlesSettings VALUES ('Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles',
   'Articles', 'Articles', 'Articles', 'Articles', 'Articles');
-INSERT INTO tblprintsettings (BankPledgeToBeReleasedTodayPrompt) VALUES ('N');
+INSERT INTO tblprintsettings (BankPledgeToBeReleasedTodayPrompt, AutoFillAmount, MaintainOldestBillNumber) VALUES ('N', 'N', 'N');
 INSERT INTO tblBackUp (BackUpPath, BackUpMode) VALUES ('', 'NEVER');
 INSERT INTO tblMonitor (inactivity) VALUES ('OFF');
 -- The version that VersionClass compares with the reference database's.

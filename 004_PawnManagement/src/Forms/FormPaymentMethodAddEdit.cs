@@ -132,9 +132,9 @@ namespace PawnManagement.Forms
                     {
                         if (DialogResult.Yes == MessageBox.Show("Are you Sure?", "EDIT", MessageBoxButtons.YesNo))
                         {
-                            // A rename is refused when the new name already exists as any payment
-                            // method.
-                            if (!PaymentMethodClass.return_True_If_PaymentMethod_Exists(tbxPaymentMethod.Text))
+                            // A rename is refused when the new name already exists as another
+                            // payment method; keeping the name changes only the details.
+                            if (tbxPaymentMethod.Text.Trim() == strPaymentMethodOld || !PaymentMethodClass.return_True_If_PaymentMethod_Exists(tbxPaymentMethod.Text))
                             {
                                 string strReturn = "";
                                 strReturn=PaymentMethodClass.return_String_PaymentMethod_Successfully_Update(strPaymentMethodOld,

@@ -326,8 +326,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
 
 
         /// <summary>
-        /// This dictionary is static and filled with Add, so a second call to updateSettingsTable
-        /// in the same process throws on the duplicate keys. The catch shows it in a dialog.
+        /// The settings to seed; refilled on each call to updateSettingsTable.
         /// </summary>
         public static Dictionary<string, string> dictSettings = new Dictionary<string, string>();
 
@@ -340,6 +339,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
             { 
                 LogClass.Log("Entered function updateSettingsTable " + Environment.NewLine);
 
+                dictSettings.Clear();
                dictSettings.Add(SettingNames.DefaultEstimateReport, "ReportEstimateReport1.rpt");
                 dictSettings.Add(SettingNames.PrintEstimateReport, "YES AFTER ASKING");
                 dictSettings.Add(SettingNames.WastageCalculation, "WEIGHT");

@@ -4,13 +4,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PawnManagement.Forms
+namespace PawnManagement
 {
     /// <summary>
     /// Borderless, maximized viewer for a caller-supplied table. With no title bar, Escape is the
     /// way to close it.
     /// </summary>
-    public class FormDataGridViewNew : Form
+    public class FormDataGridView : Form
     {
         private DataGridView dgv;
         /// <summary>
@@ -22,7 +22,7 @@ namespace PawnManagement.Forms
         private string WINDOWSTATE = "";
         private IContainer components = null;
 
-        private void FormDataGridViewNew_Load(object sender, EventArgs e)
+        private void FormDataGridView_Load(object sender, EventArgs e)
         {
             dgv.DataSource = dtDatagridview1;
             ApplyCoolStyle();
@@ -35,12 +35,12 @@ namespace PawnManagement.Forms
             bool result = base.ProcessCmdKey(ref msg, keyData);
             return result;
         }
-        public FormDataGridViewNew()
+        public FormDataGridView()
         {
             InitializeComponent();
         }
 
-        public FormDataGridViewNew(DataTable dt, string Heading)
+        public FormDataGridView(DataTable dt, string Heading)
         {
             this.heading = Heading;
             // The table is only stored here and is bound to the grid in Load.
@@ -150,18 +150,18 @@ namespace PawnManagement.Forms
             this.dgv.Size = new Size(776, 402);
             this.dgv.TabIndex = 0;
             // 
-            // FormDataGridViewNew
+            // FormDataGridView
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(800, 450);
             this.Controls.Add(this.dgv);
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "FormDataGridViewNew";
+            this.Name = "FormDataGridView";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "FormDataGridViewNew";
+            this.Text = "FormDataGridView";
             this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(this.FormDataGridViewNew_Load);
+            this.Load += new EventHandler(this.FormDataGridView_Load);
             ((ISupportInitialize)(this.dgv)).EndInit();
             this.ResumeLayout(false);
         }
