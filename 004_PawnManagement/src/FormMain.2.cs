@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using System.Threading;
 using PawnManagement;
 using System.Globalization;
-using PawnManagement.Classes.ShopDetailsClasses;
 using PawnManagement.Forms;
 using PawnManagement.Classes.PawnManagementClasses;
 using PawnManagement.Classes;
-using PawnManagement.Forms.QLicense;
 
 namespace PawnManagement
 {
@@ -155,9 +153,8 @@ namespace PawnManagement
         /// </summary>
         private void takeBackUp(string backUpPath)
         {
-            // The existence check joins the path with a backslash, while the copy below does not;
-            // both point to the same file only when startUpPath already ends with a separator.
-            if (File.Exists(startUpPath + "\\PawnManagement.accdb"))
+            // startUpPath ends with a separator, so the file name is appended straight onto it.
+            if (File.Exists(startUpPath + "PawnManagement.accdb"))
             {
                 try
                 {
@@ -313,10 +310,9 @@ namespace PawnManagement
         private string selectCompany1()
         {
             string strShopCodeSelected = "";
+            count = 0;
             while (true)
             {
-                // count is a field and is not reset here, so calls made after earlier attempts ask
-                // to quit straight away.
                 count++;
                 FormShopDetailss form = new FormShopDetailss();
                 form.ShowDialog();
@@ -414,8 +410,7 @@ namespace PawnManagement
             }
             else
             {
-                // The single & evaluates both sides, so dt.Rows is read even when dt is null.
-                if (dt != null & dt.Rows.Count > 0) return true;
+                if (dt != null && dt.Rows.Count > 0) return true;
                 else return false;
             }
             return false;
@@ -653,11 +648,12 @@ namespace PawnManagement
         {
             if (!PledgeClass.checkifpledgetableempty())
             {
-                // The check looks for a control named "FormPledge" while the screen added is a
-                // FormPledgePledge, whose name lookups below use "FormPledgePledge".
-                if (!pnlMain.Controls.Contains(pnlMain.Controls["FormPledge"]))
+                // Like the new and old pledge screens, the edit screen is told apart by its Tag.
+                var existingForm = pnlMain.Controls.OfType<FormPledgePledge>().FirstOrDefault(f => (string)f.Tag == "PLEDGE EDIT");
+                if (existingForm == null)
                 {
                     FormPledgePledge form = new FormPledgePledge("PLEDGE EDIT", this);
+                    form.Tag = "PLEDGE EDIT";
                     form.TopLevel = false;
                     form.AutoScroll = true;
                     form.Size = pnlMain.Size;
@@ -672,7 +668,7 @@ namespace PawnManagement
                 else
                 {
 
-                    pnlMain.Controls["FormPledgePledge"].BringToFront();
+                    existingForm.BringToFront();
                 }
             }
             else
@@ -905,7 +901,7 @@ namespace PawnManagement
         {
             try
             {
-                selectCompany();
+                selectCompany1();
 
                 this.Left = this.Top = 0;
                 this.Width = Screen.PrimaryScreen.WorkingArea.Width;

@@ -345,9 +345,6 @@ namespace PawnManagement
             {
                 if (dataGridView2.Rows.Count > 0)
                 {
-                    // This reads CurrentCell.RowIndex before the null check that comes a few lines
-                    // later.
-                    int row = dataGridView2.CurrentCell.RowIndex;
                     if (dataGridView2.Rows.Count > 1)
                     {
                         if (dataGridView2.CurrentCell != null)
@@ -366,10 +363,7 @@ namespace PawnManagement
                                 {
                                     var r_billnumber = dataGridView2.Rows[curRow].Cells["BillNumber"].Value.ToString();
                                     var pblnumber = dataGridView2.Rows[curRow].Cells["PledgeBillNumber"].Value.ToString();
-                                    // UndoRedemption runs first, and its return value is not used
-                                    // here. The refresh below depends only on the result of
-                                    // return_string_UndoRedemption, which runs after it.
-                                    UndoRedemption(shop, r_billnumber, pblnumber);
+                                    // return_string_UndoRedemption runs UndoRedemption once.
                                     string result = PawnManagement.Classes.PawnManagementClasses.RedemptionClass.return_string_UndoRedemption(shop, r_billnumber, pblnumber);
 
                                     if (result == "Done")

@@ -1,7 +1,6 @@
 using PawnManagement.Classes.PawnManagementClasses;
 using PawnManagement.Forms;
 using PawnManagement.JewelleryForms;
-using PawnManagement.SystemForms;
 using UserInactivityMonitoring;
 using System;
 using System.Data;
@@ -10,7 +9,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PawnManagement.SystemForms.SystemForms;
 
 namespace PawnManagement
 {
@@ -290,7 +288,7 @@ namespace PawnManagement
                 f3.Show();
                 pnlMain.Select();
                 pnlMain.Controls["FormViewCustomerDetails"].BringToFront();
-                f3.Controls["pnlTop"].Controls["headerPanelSearch"].Controls["tbxCustomerName"].Select();
+                f3.Controls["headerPanelSearch"].Controls["tbxCustomerName"].Select();
             }
             else
             {

@@ -1812,36 +1812,42 @@ namespace PawnManagement
             this.reInstallAccessDatabaseEngineToolStripMenuItem.Name = "reInstallAccessDatabaseEngineToolStripMenuItem";
             this.reInstallAccessDatabaseEngineToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.reInstallAccessDatabaseEngineToolStripMenuItem.Text = "Re install Access Database Engine";
+            this.reInstallAccessDatabaseEngineToolStripMenuItem.Click += new System.EventHandler(this.reInstallAccessDatabaseEngineToolStripMenuItem_Click);
             // 
             // reInstallCrsytalReportsToolStripMenuItem
             // 
             this.reInstallCrsytalReportsToolStripMenuItem.Name = "reInstallCrsytalReportsToolStripMenuItem";
             this.reInstallCrsytalReportsToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.reInstallCrsytalReportsToolStripMenuItem.Text = "Re install Crsytal Reports";
+            this.reInstallCrsytalReportsToolStripMenuItem.Click += new System.EventHandler(this.reInstallCrsytalReportsToolStripMenuItem_Click);
             // 
             // compactAndRepairDatabaseToolStripMenuItem
             // 
             this.compactAndRepairDatabaseToolStripMenuItem.Name = "compactAndRepairDatabaseToolStripMenuItem";
             this.compactAndRepairDatabaseToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.compactAndRepairDatabaseToolStripMenuItem.Text = "Compact And Repair Database";
+            this.compactAndRepairDatabaseToolStripMenuItem.Click += new System.EventHandler(this.compactAndRepairDatabaseToolStripMenuItem_Click);
             // 
             // openEssentialsFolderToolStripMenuItem
             // 
             this.openEssentialsFolderToolStripMenuItem.Name = "openEssentialsFolderToolStripMenuItem";
             this.openEssentialsFolderToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.openEssentialsFolderToolStripMenuItem.Text = "Open Essentials folder";
+            this.openEssentialsFolderToolStripMenuItem.Click += new System.EventHandler(this.openEssentialsFolderToolStripMenuItem_Click);
             // 
             // openFontsFolderToolStripMenuItem
             // 
             this.openFontsFolderToolStripMenuItem.Name = "openFontsFolderToolStripMenuItem";
             this.openFontsFolderToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.openFontsFolderToolStripMenuItem.Text = "Open Fonts Folder";
+            this.openFontsFolderToolStripMenuItem.Click += new System.EventHandler(this.openFontsFolderToolStripMenuItem_Click);
             // 
             // openToolStripMenuItem
             // 
             this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Size = new System.Drawing.Size(335, 26);
             this.openToolStripMenuItem.Text = "Open Photos folder";
+            this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
             // 
             // clearPrintQueueToolStripMenuItem
             // 

@@ -11,13 +11,9 @@ using System.Timers;
 using System.Windows.Forms;
 using PawnManagement;
 using PawnManagement.Classes;
-using PawnManagement.Interfaces;
 using PawnManagement.Classes.PawnManagementClasses;
 using PawnManagement.Forms;
-using PawnManagement.Connection;
 using SmsLibrary;
-using PawnManagement.Mappings;
-using PawnManagement.Classes.PawnManagementClasses.Database;
 using static PawnManagement.Classes.PawnManagementClasses.SettingNewClass;
 
 namespace PawnManagement

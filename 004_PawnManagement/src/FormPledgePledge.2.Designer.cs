@@ -1,5 +1,3 @@
-using CustomPanel;
-using NonUsedControls;
 using MelbeRen;
 
 namespace PawnManagement

@@ -6,14 +6,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using GlassButton;
 using Newtonsoft.Json;
 using PawnManagement;
 using PawnManagement.Forms;
 using PawnManagement.Properties;
 using Transitions;
 using WebEye.Controls.WinForms.WebCameraControl;
-using ZeeUtilityCollection;
 
 
 namespace PawnManagement

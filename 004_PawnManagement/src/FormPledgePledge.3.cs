@@ -8,7 +8,6 @@ using System.Management;
 using System.Windows.Forms;
 using WebEye.Controls.WinForms.WebCameraControl;
 using Transitions;
-using RalreRix.Security;
 using System.Net.NetworkInformation;
 using CrystalDecisions.CrystalReports.Engine;
 using PawnManagement.Classes.PawnManagementClasses;
@@ -25,7 +24,6 @@ using System.IO;
 using System.Management;
 using System.Linq;
 
-using RalreRix.Security;
 using System.Net.NetworkInformation;
 using PawnManagement.Forms;
 

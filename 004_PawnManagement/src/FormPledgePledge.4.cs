@@ -15,12 +15,9 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Management;
 using System.Net.NetworkInformation;
-using CrystalDecisions.ReportSource;
 using PawnManagement.Classes.PawnManagementClasses;
 using PawnManagement.Classes;
 using PawnManagement.Forms;
-using static PawnManagement.Classes.PawnManagementClasses.Readers;
-using static PawnManagement.Constants;
 
 
 namespace PawnManagement

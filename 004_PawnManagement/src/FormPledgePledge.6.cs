@@ -3,7 +3,6 @@ namespace PawnManagement
     using PawnManagement.Classes;
     using PawnManagement.Classes.PawnManagementClasses;
     using PawnManagement.Forms;
-    using PawnManagement.Forms.ManagementForms;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

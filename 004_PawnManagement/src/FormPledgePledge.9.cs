@@ -3,14 +3,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SaleTypeAndPayment;
 using PawnManagement.Classes.PawnManagementClasses;
 using System.Drawing.Printing;
-using static PawnManagement.Classes.PawnManagementClasses.DevHandler;
 using Newtonsoft.Json;
 using PawnManagement.Classes;
-using PawnManagement.Classes.WebApiClasses;
-using QRCodeGenerator;
 namespace PawnManagement
 {
     public partial class FormPledgePledge : Form

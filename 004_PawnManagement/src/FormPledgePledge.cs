@@ -125,6 +125,91 @@ namespace PawnManagement
             foreach (DataGridViewColumn column in dgvArticles.Columns)
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
         }
+
+        /// <summary>
+        /// The look of the lists the screen only shows: the customer search list and the customer's
+        /// pending, released and auctioned pledges.
+        /// </summary>
+        private void formatDataGirdViews()
+        {
+            PawnManagementClass.formatDataGridViewBluePledge(ref dgvCustomerDetails);
+            PawnManagementClass.formatDataGridViewControl(ref dgvPendingPledges);
+            PawnManagementClass.formatDataGridViewControl(ref dgvRedeemedPledges);
+            PawnManagementClass.formatDataGridViewControl(ref dgvAuctionedPledges);
+        }
+
+        /// <summary>
+        /// The shops of tblShopDetails, with the one chosen in FormMain's Default License box.
+        /// </summary>
+        private void populate_cbShopcodes_And_Select_Default_ShopCode()
+        {
+            cbShopCodes.Items.Clear();
+            cbShopCodes.Items.AddRange(ShopDetailsClass.return_List_Of_string_getShopCodes().ToArray());
+            cbShopCodes.Text = FormMain.strShopCode;
+        }
+
+        /// <summary>
+        /// Every text box is lit while it has the focus, except those whose Leave sets colours of
+        /// their own.
+        /// </summary>
+        private void assign_TextBox_EnternLeave_EventHandlers()
+        {
+            assign_TextBox_EnternLeave_EventHandlers(Controls);
+        }
+
+        private void assign_TextBox_EnternLeave_EventHandlers(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBox && control != tbxAmount && control != tbxTotalInterest && control != tbxPurpose)
+                {
+                    control.Enter += textBox_Enter;
+                    control.Leave += textBox_Leave;
+                }
+                assign_TextBox_EnternLeave_EventHandlers(control.Controls);
+            }
+        }
+
+        /// <summary>
+        /// Purposes typed on earlier pledges are offered as the purpose is typed.
+        /// </summary>
+        private void populate_Purpose_AutoComplete_Source()
+        {
+            string strError = "";
+            DataTable dt = SQLHelper.GetDataTable("select distinct Purpose from tblPledge where Purpose <> ''", ref strError);
+            tbxPurpose.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            tbxPurpose.AutoCompleteSource = AutoCompleteSource.CustomSource;
+            if (dt != null)
+                foreach (DataRow dr in dt.Rows)
+                    tbxPurpose.AutoCompleteCustomSource.Add(dr["Purpose"].ToString());
+        }
+
+        /// <summary>
+        /// The interest schemes but CUSTOM, with the default one chosen.
+        /// </summary>
+        private void populate_comboBox_cbInterestSchemes()
+        {
+            cbInterestScheme.Items.Clear();
+            cbInterestScheme.Items.AddRange(IntSettingClass.return_List_Of_InterestScheme_Without_CUSTOM().ToArray());
+            cbInterestScheme.Text = IntSettingClass.return_string_get_Default_Interest_Scheme();
+        }
+
+        /// <summary>
+        /// A scheme's tblIntSetting row, read once per name; null when there is no such scheme.
+        /// </summary>
+        private DataRow GetCachedScheme(string schemeName, ref Dictionary<string, DataRow> schemeCache)
+        {
+            if (string.IsNullOrEmpty(schemeName))
+                return null;
+            DataRow drScheme;
+            if (!schemeCache.TryGetValue(schemeName, out drScheme))
+            {
+                DataTable dt = IntSettingClass.return_DataTable_get_Record_For_This_Scheme(schemeName);
+                drScheme = dt != null && dt.Rows.Count > 0 ? dt.Rows[0] : null;
+                schemeCache[schemeName] = drScheme;
+            }
+            return drScheme;
+        }
         private void saveInMultipleRelease()
         {
             // Columns of this row must match the column order of FormMultipleReleaseNew.dtPledge;

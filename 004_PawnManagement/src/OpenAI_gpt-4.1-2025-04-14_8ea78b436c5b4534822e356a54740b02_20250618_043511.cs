@@ -1,5 +1,3 @@
-using Invoiceframework.BusinessLogic;
-using KISControls;
 using PawnManagement.Classes;
 using PawnManagement.Classes.PawnManagementClasses;
 using System;

@@ -108,7 +108,7 @@ namespace PawnManagement.Tests
             Run("insert into tblRedemption (ShopCode, BillNumber, PledgeBillNumber) values ('S1', 'R1', 'A1')");
             Assert.True(PledgeClass.return_True_If_BillNumber_Releeased_Or_Auctioned("A1", "S1"));
             Assert.False(PledgeClass.return_True_If_BillNumber_Pending("A1", "S1"));
-            Assert.Equal("A1", RedemptionClass.getLastBilledRedemptionNumber().Rows[0]["PledgeBillNumber"]);
+            Assert.Equal("A1", pm::PawnManagement.Classes.RedemptionClass.getLastBilledRedemptionNumber().Rows[0]["PledgeBillNumber"]);
 
             Pledges.UndoRedemptionInPledgeTable("A1", "S1");
             Assert.True(PledgeClass.return_True_If_BillNumber_Pending("A1", "S1"));

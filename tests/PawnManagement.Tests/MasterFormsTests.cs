@@ -66,7 +66,7 @@ namespace PawnManagement.Tests
 
         // Answers the modal dialogs that a click opens, one step each, in order. A step is taken off
         // before it acts, so a dialog that its action opens is answered by the next step.
-        sealed class Dialogs : IDisposable
+        internal sealed class Dialogs : IDisposable
         {
             readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> steps = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
             readonly Timer timer = new Timer { Interval = 20 };
