@@ -473,9 +473,8 @@ namespace PawnManagement
         {
             if (PawnManagementClass.checkForValidateDate((sender as System.Windows.Forms.ToolStripTextBox).Text))
             {
-                // TimeSpan.Days truncates toward zero, so any gap under 24 hours counts as 0 and
-                // shows black. The parsed date is at midnight while Now carries the time of day.
-                if (DateTime.Parse((sender as System.Windows.Forms.ToolStripTextBox).Text).Subtract(DateTime.Now).Days != 0)
+                // Any date but today shows red.
+                if (DateTime.Parse((sender as System.Windows.Forms.ToolStripTextBox).Text).Subtract(DateTime.Today).Days != 0)
                 {
                     tstbBillingDate.ForeColor = System.Drawing.Color.Red;
                 }
