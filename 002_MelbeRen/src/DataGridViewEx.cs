@@ -18,6 +18,19 @@ namespace MelbeRen
             EditMode = DataGridViewEditMode.EditOnEnter;
         }
 
+        /// <summary>
+        /// Mono starts the edit of a new current cell even while the grid has no focus, so a value
+        /// the code then gives that cell is shown in its editor, which would otherwise end the edit
+        /// with the text it had before.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (IsCurrentCellInEditMode && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex
+                && EditingControl != null && EditingControl.Text != (CurrentCell.Value ?? "").ToString())
+                RefreshEdit();
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Escape)

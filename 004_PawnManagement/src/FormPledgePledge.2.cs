@@ -386,7 +386,7 @@ namespace PawnManagement
                 //Code for giving true or false to dgvcellcheckbox, nowshowing specific columns, making some columns 
                 //grey color, making some columns right align
                 dgvCustomerPledgeDetails.Columns["PaymentReceived"].HeaderText = "Payment Received";
-                dgvCustomerPledgeDetails.Columns["AmountPlusInterest"].HeaderText = "Amount Plus Interest";
+                dgvCustomerPledgeDetails.Columns["AmountplusInterest"].HeaderText = "Amount Plus Interest";
                 dgvCustomerPledgeDetails.Columns["NoOfMonths"].HeaderText = "No Of Months";
                 dgvCustomerPledgeDetails.BringToFront();
                 // Every loan starts out selected. The second test runs after the first, so rows
@@ -409,7 +409,7 @@ namespace PawnManagement
                 dgvCustomerPledgeDetails.Columns["Interest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvCustomerPledgeDetails.Columns["NoOfMonths"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvCustomerPledgeDetails.Columns["Receive"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvCustomerPledgeDetails.Columns["AmountPlusInterest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                dgvCustomerPledgeDetails.Columns["AmountplusInterest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvCustomerPledgeDetails.Columns["PaymentReceived"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 dgvCustomerPledgeDetails.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
@@ -652,7 +652,7 @@ namespace PawnManagement
 
             (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).FirstDisplayedScrollingRowIndex = (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).RowCount - 1;
             (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCellsExceptHeader;
-            (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).Columns["Shopcode"].Visible = false;
+            (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).Columns["ShopCode"].Visible = false;
             (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).Columns["BillDate"].Visible = false;
             (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).Columns["Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             (((this.mainFormInstance.Controls["splitContainer1"] as SplitContainer).Panel1.Controls["dataGridView1"]) as DataGridView).Columns["Interest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

@@ -617,10 +617,9 @@ namespace PawnManagement
             strQry = @"select BillDate from tblPledge where (BillNumber  like @BillNumber) and shopCode = @ShopCode order by BillNumber asc";
 
             List<OleDbParameter> sqlParameters = new List<OleDbParameter>();
-            // The first 4 characters of the bill number are used as a LIKE prefix, so a bill
-            // number shorter than 4 characters makes Substring throw. For example, "AB/1234"
-            // becomes "AB/1%".
-            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, 4) + "%"));
+            // The first 4 characters of the bill number, or a shorter number whole, are used as a
+            // LIKE prefix. For example, "AB/1234" becomes "AB/1%".
+            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(4, BillNumber.Length)) + "%"));
             sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
 
             DataTable dt = new DataTable();
@@ -650,7 +649,7 @@ namespace PawnManagement
             List<OleDbParameter> sqlParameters = new List<OleDbParameter>();
             // This uses a 5-character prefix, one more than getPreviousBill, so "AB/1234" becomes
             // "AB/12%" and the match is narrower.
-            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, 5) + "%"));
+            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(5, BillNumber.Length)) + "%"));
             sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
 
             DataTable dt = new DataTable();
@@ -676,7 +675,7 @@ namespace PawnManagement
             // the date of the highest matching bill number.
             strQry = "select BillDate from tblPledge where BillNumber  like @BillNumber  and ShopCode = @ShopCode order by BillNumber desc";
             List<OleDbParameter> sqlParameters = new List<OleDbParameter>();
-            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, 5) + "%"));
+            sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(5, BillNumber.Length)) + "%"));
             sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
             DataTable dt = new DataTable();
             dt = SQLHelper.GetDataTable(strQry, sqlParameters, ref strErrorMessage);

@@ -340,9 +340,9 @@ listQueries.Add("insert into tblVouchers(VoucherDate, VoucherNumber, VoucherCode
                     getPledgeBillNumber();
 
                     // This selects the last two characters. For example, "AB1230" has length 6, so
-                    // the selection starts at 4 and covers "30".
-                    tbxBillNumber.SelectionStart = tbxBillNumber.Text.Length - 2;
-                    tbxBillNumber.Select(tbxBillNumber.Text.Length - 2, 2);
+                    // the selection starts at 4 and covers "30"; a shorter number is selected whole.
+                    tbxBillNumber.SelectionStart = Math.Max(tbxBillNumber.Text.Length - 2, 0);
+                    tbxBillNumber.Select(Math.Max(tbxBillNumber.Text.Length - 2, 0), 2);
                 }
             } else
             {

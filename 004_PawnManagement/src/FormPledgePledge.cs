@@ -826,18 +826,19 @@ namespace PawnManagement
                         tbxBillDate.Text = dtBillDetails.Rows[0].Field<DateTime>("BillDate").ToString("dd/MM/yyyy");
                         tbxInteresRate.Text = dtBillDetails.Rows[0]["InterestRate"].ToString();
                         tbxOldBillNumber.Text = dtBillDetails.Rows[0]["OldBillNumber"].ToString();
-                        // strCustomerName is from the previous customer load at this point and is
-                        // null if none has run, which makes ToString throw.
+                        // The customer name is the one stored on the bill.
                         oldValues = "old values are \n customerCode = " + tbxCustomerCode.Text.Trim().ToString()
-                            + "\ncustomerName = " + strCustomerName.ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
+                            + "\ncustomerName = " + dtBillDetails.Rows[0]["CustomerName"].ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
                             "\nAddress2 = " + tbxAddress2.Text.Trim().ToString() + "\nWeight = " + tbxweight.Text.Trim().ToString() +
                             "\ndeductions = " + tbxDeductions.Text.Trim().ToString() + "\nnetweight = " + tbxNetWeight.Text.Trim().ToString() +
                             "\nvalue = " + tbxValue.Text.Trim().ToString() + "\nAmount = " + tbxAmount.Text.Trim().ToString() +
                             "\nBillDate = " + tbxBillDate.Text.Trim().ToString() + "\nInterestRate = " + tbxInteresRate.Text.Trim().ToString()
                             + "\nArticles are \n";
                         getdgvArticles();
+                        oldValues += oldValuesArticles;
                         getPicture(tbxCustomerCode.Text.Trim().ToString());
-                        tbxReleaseDate.Text = dtBillDetails.Rows[0].Field<DateTime>("BillDate").ToString("dd/MM/yyyy");
+                        tbxReleaseDate.Text = dtBillDetails.Rows[0].Field<DateTime>("ReleaseDate").ToString("dd/MM/yyyy");
+                        tbxReminder.Text = dtBillDetails.Rows[0]["Reminder"].ToString();
                         tbxPurpose.Text = dtBillDetails.Rows[0]["Purpose"].ToString();
                         tbxIncome.Text = dtBillDetails.Rows[0]["MonthlyIncome"].ToString();
                         cbInterestScheme.Text = dtBillDetails.Rows[0]["InterestScheme"].ToString();

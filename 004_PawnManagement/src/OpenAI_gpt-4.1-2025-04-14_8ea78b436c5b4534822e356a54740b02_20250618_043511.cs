@@ -251,7 +251,7 @@ namespace PawnManagement
                     dgvCustomerPledgeDetails.Columns.Insert(iIndex, cboCell);
                     dgvCustomerPledgeDetails.Visible = true;
                     dgvCustomerPledgeDetails.Columns["PaymentReceived"].HeaderText = "Payment Received";
-                    dgvCustomerPledgeDetails.Columns["AmountPlusInterest"].HeaderText = "Amount Plus Interest";
+                    dgvCustomerPledgeDetails.Columns["AmountplusInterest"].HeaderText = "Amount Plus Interest";
                     dgvCustomerPledgeDetails.Columns["NoOfMonths"].HeaderText = "No Of Months";
                     dgvCustomerPledgeDetails.BringToFront();
 
@@ -277,7 +277,7 @@ namespace PawnManagement
                     dgvCustomerPledgeDetails.Columns["NetWeight"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvCustomerPledgeDetails.Columns["Interest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvCustomerPledgeDetails.Columns["NoOfMonths"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                    dgvCustomerPledgeDetails.Columns["AmountPlusInterest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvCustomerPledgeDetails.Columns["AmountplusInterest"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvCustomerPledgeDetails.Columns["PaymentReceived"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvCustomerPledgeDetails.Columns["Receive"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     dgvCustomerPledgeDetails.Columns["BillNumber"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -383,10 +383,10 @@ namespace PawnManagement
                 else if (formType == "OLD PLEDGE")
                 {
                     getPledgeBillNumber();
-                    // This selects the last two characters of the bill number; fewer than two
-                    // characters gives a negative start and throws.
-                    tbxBillNumber.SelectionStart = tbxBillNumber.Text.Length - 2;
-                    tbxBillNumber.Select(tbxBillNumber.Text.Length - 2, 2);
+                    // This selects the last two characters of the bill number, or the whole of a
+                    // shorter one.
+                    tbxBillNumber.SelectionStart = Math.Max(tbxBillNumber.Text.Length - 2, 0);
+                    tbxBillNumber.Select(Math.Max(tbxBillNumber.Text.Length - 2, 0), 2);
                 }
                 else if (formType == "PLEDGE EDIT")
                 {

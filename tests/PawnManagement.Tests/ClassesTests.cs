@@ -240,7 +240,7 @@ namespace PawnManagement.Tests
             Run("insert into tblArticlesDescription values ('22 CT')");
             Assert.Equal(new[] { "22 CT" }, ArticlesDescriptionClass.return_List_ArticlesDescriptionList());
 
-            Run("insert into tblGramRate values ('GOLD', 5000, 3500, 91.6, 0.5)");
+            Run("update tblGramRate set SaleRate = 5000, PledgeRate = 3500, Purity = 91.6, Deduction = 0.5 where Type = 'GOLD'");
             Assert.Equal(5000, GramRateClass.getRecordForThisType("GOLD").Rows[0].Field<int>("SaleRate"));
             Assert.Equal(91.6, double.Parse(GramRateClass.getDefaultPurity("GOLD")));
             Assert.Equal("0.5", GramRateClass.getDefaultDeduction("GOLD"));

@@ -18,19 +18,19 @@ namespace PawnManagement.Tests
     [Collection("Forms on the database")]
     public class FormMainTests : FreshDatabase
     {
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        static bool Pump(Func<bool> done)
+        internal static bool Pump(Func<bool> done)
         {
             for (int i = 0; i < 500 && !done(); i++) { Application.DoEvents(); Thread.Sleep(20); }
             return done();
         }
 
         // A first start: the shop is asked for, added and chosen, and start-up runs to its end.
-        static void Started(Action<FormMain> test)
+        internal static void Started(Action<FormMain> test)
         {
             // Start-up's second half runs when its background worker completes, posted through the
             // one control that Mono's WindowsFormsSynchronizationContext keeps, on the thread that

@@ -48,7 +48,7 @@ namespace PawnManagement.Tests
         static void Set(Control form, string name, string text) { Find<Control>(form, name).Text = text; }
 
         // Types into a grid cell as the user does, so the grid's end-of-edit handler runs.
-        static void Type(DataGridView grid, int row, string column, string text)
+        internal static void Type(DataGridView grid, int row, string column, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.BeginEdit(true);
@@ -56,13 +56,13 @@ namespace PawnManagement.Tests
             grid.EndEdit();
         }
 
-        static DataTable Table(string sql)
+        internal static DataTable Table(string sql)
         {
             string error = "";
             return SQLHelper.GetDataTable(sql, ref error);
         }
 
-        static string Value(string sql) { return Table(sql).Rows[0][0].ToString(); }
+        internal static string Value(string sql) { return Table(sql).Rows[0][0].ToString(); }
 
         // Answers the modal dialogs that a click opens, one step each, in order. A step is taken off
         // before it acts, so a dialog that its action opens is answered by the next step.
@@ -533,7 +533,7 @@ namespace PawnManagement.Tests
         [Fact]
         public void PrintSettings_SetTheDefaultBillFormatsAndTheSettingsThePledgeScreenReads_AndEstimateSettingsAreSaved()
         {
-            Run("insert into tblpledgeprintSettings (PrintFormats, PrintFormatsDefaultValue) values (@p, @p)", "Old.rpt", "Y");
+            Run("update tblpledgeprintSettings set PrintFormats = @p", "Old.rpt");
             var settings = Shown(new FormPrintSettings(null));
             Assert.Equal("Old.rpt", Find<ComboBox>(settings, "cbOfficeCopyFormat").Text);
             Set(settings, "cbOfficeCopyFormat", "Bill1.rpt");

@@ -259,7 +259,12 @@ INSERT INTO tblsettings (WithIndividualWeight, ReduceFirstMonthInterest, UseFing
 INSERT INTO tblArticlesSettings VALUES ('Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles', 'Articles',
   'Articles', 'Articles', 'Articles', 'Articles', 'Articles');
 INSERT INTO tblprintsettings (BankPledgeToBeReleasedTodayPrompt, AutoFillAmount, MaintainOldestBillNumber) VALUES ('N', 'N', 'N');
+-- The one pledge bill format shipped (Reports/PledgeBill), the default for both copies.
+INSERT INTO tblpledgeprintSettings VALUES ('PledgeBill.rpt', 'Y', 'Y');
 INSERT INTO tblBackUp (BackUpPath, BackUpMode) VALUES ('', 'NEVER');
 INSERT INTO tblMonitor (inactivity) VALUES ('OFF');
+-- The pledge screen's three types, with no gram rates (value and amount are typed), purity 100 and
+-- no deduction: Gram Rate holds nothing more to set them.
+INSERT INTO tblGramRate VALUES ('GOLD', 0, 0, 100, 0), ('SILVER', 0, 0, 100, 0), ('OTHERS', 0, 0, 100, 0);
 -- The version that VersionClass compares with the reference database's.
 INSERT INTO tblVersion (Version) VALUES ('1.0.0');
