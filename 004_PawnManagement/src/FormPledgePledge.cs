@@ -735,7 +735,7 @@ namespace PawnManagement
             }
             else
             {
-                cryRpt.Subreports[0].SetDataSource(dtPendingPledge);
+                cryRpt.Subreports[0].SetDataSource(dtPendingPledgeDetails);
                 cryRpt.Subreports["subreportRedeemedPledges"].SetDataSource(getRedeemedPledgesDatatable(tbxCustomerCode.Text));
                 cryRpt.Subreports["subreportAuctionedPledges"].SetDataSource(getAuctionedPledgesDAtatable(tbxCustomerCode.Text));
             }
@@ -824,6 +824,9 @@ namespace PawnManagement
                         tbxAmount.Text = dtBillDetails.Rows[0]["Amount"].ToString();
                         pledgeAmountForEdit = dtBillDetails.Rows[0]["Amount"].ToString();
                         tbxBillDate.Text = dtBillDetails.Rows[0].Field<DateTime>("BillDate").ToString("dd/MM/yyyy");
+                        // The scheme comes before the stored rate: choosing it looks up the rate of
+                        // the interest table, which the bill's own rate then replaces.
+                        cbInterestScheme.Text = dtBillDetails.Rows[0]["InterestScheme"].ToString();
                         tbxInteresRate.Text = dtBillDetails.Rows[0]["InterestRate"].ToString();
                         tbxOldBillNumber.Text = dtBillDetails.Rows[0]["OldBillNumber"].ToString();
                         // The customer name is the one stored on the bill.
@@ -841,7 +844,6 @@ namespace PawnManagement
                         tbxReminder.Text = dtBillDetails.Rows[0]["Reminder"].ToString();
                         tbxPurpose.Text = dtBillDetails.Rows[0]["Purpose"].ToString();
                         tbxIncome.Text = dtBillDetails.Rows[0]["MonthlyIncome"].ToString();
-                        cbInterestScheme.Text = dtBillDetails.Rows[0]["InterestScheme"].ToString();
                         // Customer lookup runs last and overwrites name and address fields set
                         // above with the customer's current record.
                         getCustomerDetails(tbxCustomerCode.Text);

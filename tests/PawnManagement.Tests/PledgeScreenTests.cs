@@ -239,6 +239,12 @@ namespace PawnManagement.Tests
                 Save(f, new Dialogs().Answer(DialogResult.Yes));
                 Assert.Equal("A1", Value("select BillNumber from tblPledge"));
 
+                // Another scheme, whose choice on loading looks up the interest table's rate for
+                // the amount: the bill keeps its own.
+                string error = "";
+                Assert.True(IntSettingClass.return_True_If_IntSetting_Added_Successfully("MONTHLY", "YES", "NO", "ONE MONTH INTEREST FOR EVEN ONE EXTRA DAY", "NO", "0", "0", "YES", "{}", "N", ref error));
+                Run("update tblPledge set InterestScheme = 'MONTHLY'");
+                Run("insert into tblInterest (Type, FromAmount, ToAmount, Chit, Interest, SymbolToDisplay) values ('GOLD', 0, 100000, '0', '18', '')");
                 var edit = Open(main, "pledgeEditToolStripMenuItem");
                 Get<ComboBox>(edit, "cbShopCodes").Text = "S1";
                 var bill = Get<TextBox>(edit, "tbxBillNumber");
@@ -252,7 +258,7 @@ namespace PawnManagement.Tests
                 Save(edit, new Dialogs().Answer(DialogResult.Yes));
 
                 var pledge = Table("select * from tblPledge").Rows.Cast<DataRow>().Single();
-                Assert.Equal(new[] { "25000", "Twenty Five Thousand", "CALL ON FRIDAY", "RING- 2" }, new[] { "Amount", "AmountInWords", "Reminder", "Articles" }.Select(c => pledge[c].ToString()));
+                Assert.Equal(new[] { "25000", "Twenty Five Thousand", "12", "CALL ON FRIDAY", "RING- 2" }, new[] { "Amount", "AmountInWords", "temp1", "Reminder", "Articles" }.Select(c => pledge[c].ToString()));
                 Assert.Equal(DateTime.Today.AddMonths(6), pledge["ReleaseDate"]);
                 Assert.Equal("1", Value("select count(*) from tblPledgeArticles"));
                 var history = Table("select OldValues, NewValues from tblHistory where ActionPipe = 'PLEDGE EDIT'").Rows[0];
@@ -373,6 +379,7 @@ namespace PawnManagement.Tests
                 }))
                     Get<ToolStripMenuItem>(f, "printCustomerDetailsToolStripMenuItem").DropDownItems[0].PerformClick();
                 Assert.Equal("RAMU", customer.DataSource.Rows.Cast<DataRow>().Single()["CName"]);
+                Assert.Equal("1", customer.Subreports[0].DataSource.Rows.Cast<DataRow>().Single()["BillNumber"]);
             });
         }
 
