@@ -735,7 +735,7 @@ namespace PawnManagement
             }
             else
             {
-                cryRpt.Subreports[0].SetDataSource(dtPendingPledge);
+                cryRpt.Subreports[0].SetDataSource(dtPendingPledgeDetails);
                 cryRpt.Subreports["subreportRedeemedPledges"].SetDataSource(getRedeemedPledgesDatatable(tbxCustomerCode.Text));
                 cryRpt.Subreports["subreportAuctionedPledges"].SetDataSource(getAuctionedPledgesDAtatable(tbxCustomerCode.Text));
             }
@@ -824,23 +824,26 @@ namespace PawnManagement
                         tbxAmount.Text = dtBillDetails.Rows[0]["Amount"].ToString();
                         pledgeAmountForEdit = dtBillDetails.Rows[0]["Amount"].ToString();
                         tbxBillDate.Text = dtBillDetails.Rows[0].Field<DateTime>("BillDate").ToString("dd/MM/yyyy");
+                        // The scheme comes before the stored rate: choosing it looks up the rate of
+                        // the interest table, which the bill's own rate then replaces.
+                        cbInterestScheme.Text = dtBillDetails.Rows[0]["InterestScheme"].ToString();
                         tbxInteresRate.Text = dtBillDetails.Rows[0]["InterestRate"].ToString();
                         tbxOldBillNumber.Text = dtBillDetails.Rows[0]["OldBillNumber"].ToString();
-                        // strCustomerName is from the previous customer load at this point and is
-                        // null if none has run, which makes ToString throw.
+                        // The customer name is the one stored on the bill.
                         oldValues = "old values are \n customerCode = " + tbxCustomerCode.Text.Trim().ToString()
-                            + "\ncustomerName = " + strCustomerName.ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
+                            + "\ncustomerName = " + dtBillDetails.Rows[0]["CustomerName"].ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
                             "\nAddress2 = " + tbxAddress2.Text.Trim().ToString() + "\nWeight = " + tbxweight.Text.Trim().ToString() +
                             "\ndeductions = " + tbxDeductions.Text.Trim().ToString() + "\nnetweight = " + tbxNetWeight.Text.Trim().ToString() +
                             "\nvalue = " + tbxValue.Text.Trim().ToString() + "\nAmount = " + tbxAmount.Text.Trim().ToString() +
                             "\nBillDate = " + tbxBillDate.Text.Trim().ToString() + "\nInterestRate = " + tbxInteresRate.Text.Trim().ToString()
                             + "\nArticles are \n";
                         getdgvArticles();
+                        oldValues += oldValuesArticles;
                         getPicture(tbxCustomerCode.Text.Trim().ToString());
-                        tbxReleaseDate.Text = dtBillDetails.Rows[0].Field<DateTime>("BillDate").ToString("dd/MM/yyyy");
+                        tbxReleaseDate.Text = dtBillDetails.Rows[0].Field<DateTime>("ReleaseDate").ToString("dd/MM/yyyy");
+                        tbxReminder.Text = dtBillDetails.Rows[0]["Reminder"].ToString();
                         tbxPurpose.Text = dtBillDetails.Rows[0]["Purpose"].ToString();
                         tbxIncome.Text = dtBillDetails.Rows[0]["MonthlyIncome"].ToString();
-                        cbInterestScheme.Text = dtBillDetails.Rows[0]["InterestScheme"].ToString();
                         // Customer lookup runs last and overwrites name and address fields set
                         // above with the customer's current record.
                         getCustomerDetails(tbxCustomerCode.Text);
