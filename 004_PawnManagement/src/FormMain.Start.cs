@@ -16,7 +16,6 @@ namespace PawnManagement
         string memberid = "";
         List<string> menuitems = new List<string>();
         List<string> menuitemsSelected = new List<string>();
-        string strDefaultRedemptionPrintFormat = "";
         DataGridViewAutoSizeColumnsMode ViewCustomerScreenColumnWidthSetting = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         DataTable dtArticlesSettings = new DataTable();
         DataTable dtReminder = new DataTable();

@@ -17,6 +17,7 @@ namespace PawnManagement
         public static DateTime dateBillingDate = DateTime.Now;
         public static string strDefaultPrintFormatOfficeCopy = "";
         public static string strDefaultPrintFormatCustomerCopy = "";
+        public static string strDefaultRedemptionPrintFormat = "";
         public static DataGridViewAutoSizeColumnsMode PledgeScreenColumnWidthSetting = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         /// <summary>
         /// Until a licence sets it, no bill date is before it, so no pledge can be saved.

@@ -160,6 +160,7 @@ namespace PawnManagement
             dtSettings.AcceptChanges();
             FormMain.strDefaultPrintFormatOfficeCopy = cbOfficeCopyFormat.Text.Trim();
             FormMain.strDefaultPrintFormatCustomerCopy = cbCustomerCopyFormat.Text.Trim();
+            FormMain.strDefaultRedemptionPrintFormat = cbRedemptionFormat.Text.Trim();
             MessageBox.Show(boolSaved ? "Settings saved. The other settings apply from the next start." : "Error while saving..Kindly retry");
         }
 

@@ -296,15 +296,13 @@ namespace PawnManagement
         }
 
         /// <summary>
-        /// The redemption bill in the default redemption print format (tblredemptionprintSettings),
-        /// from Reports\RedemptionBill\, on the redemption row joined with its pledge.
+        /// The redemption bill in the default redemption print format that start-up reads from
+        /// tblredemptionprintSettings, from Reports\RedemptionBill\, on the redemption row joined
+        /// with its pledge.
         /// </summary>
         public static ReportDocument getRedemptionBill(string strBillNumber, string strShopCode)
         {
             string strError = "";
-            DataTable dtFormat = SQLHelper.GetDataTable("select RedemptionBillPrintFormats from tblredemptionprintSettings where RedemptionBillPrintFormatsDefaultValue = 'Y'", ref strError);
-            string strFormat = dtFormat != null && dtFormat.Rows.Count > 0 ? dtFormat.Rows[0]["RedemptionBillPrintFormats"].ToString() : "";
-
             List<OleDbParameter> Params = new List<OleDbParameter>();
             Params.Add(new OleDbParameter("BillNumber", strBillNumber));
             Params.Add(new OleDbParameter("ShopCode", strShopCode));
@@ -312,7 +310,7 @@ namespace PawnManagement
                 "from tblRedemption r left join tblPledge p on r.ShopCode = p.ShopCode and r.PledgeBillNumber = p.BillNumber where r.BillNumber = @BillNumber and r.ShopCode = @ShopCode", Params, ref strError);
 
             ReportDocument cryRpt = new ReportDocument();
-            cryRpt.Load("Reports\\RedemptionBill\\" + strFormat);
+            cryRpt.Load("Reports\\RedemptionBill\\" + FormMain.strDefaultRedemptionPrintFormat);
             cryRpt.SetDataSource(dtBill);
             return cryRpt;
         }

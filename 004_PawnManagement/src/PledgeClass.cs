@@ -12,14 +12,6 @@ namespace PawnManagement
     /// </summary>
     static class PledgeClass
     {
-        private static List<OleDbParameter> getParameters(string strShopCode, string strBillNumber)
-        {
-            List<OleDbParameter> Params = new List<OleDbParameter>();
-            Params.Add(new OleDbParameter("ShopCode", strShopCode));
-            Params.Add(new OleDbParameter("BillNumber", strBillNumber));
-            return Params;
-        }
-
         public static bool return_Bool_Check_If_BillNumber_Exits(string strShopCode, string strBillNumber)
         {
             return Classes.PawnManagementClasses.PledgeClass.return_Bool_Check_If_BillNumber_Exits(strShopCode, strBillNumber);
@@ -64,7 +56,7 @@ namespace PawnManagement
         public static string return_String_getCustomerCode(string strShopCode, string strBillNumber)
         {
             string strError = "";
-            DataTable dt = SQLHelper.GetDataTable("select CustomerCode from tblPledge where ShopCode = @ShopCode and BillNumber = @BillNumber", getParameters(strShopCode, strBillNumber), ref strError);
+            DataTable dt = SQLHelper.GetDataTable("select CustomerCode from tblPledge where ShopCode = @ShopCode and BillNumber = @BillNumber", Classes.PawnManagementClasses.PledgeClass.getParameters(strShopCode, strBillNumber), ref strError);
             return dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["CustomerCode"].ToString() : "";
         }
 
@@ -80,7 +72,7 @@ namespace PawnManagement
             Params.Add(new OleDbParameter("IntimationLetterSentOn", dtSentOn));
             Params.Add(new OleDbParameter("IntimationLetterPostalIdOrMode", strPostalIdOrMode));
             Params.Add(new OleDbParameter("IntimationLetterReceivedBy", strReceivedBy));
-            Params.AddRange(getParameters(strShopCode, strBillNumber));
+            Params.AddRange(Classes.PawnManagementClasses.PledgeClass.getParameters(strShopCode, strBillNumber));
             return SQLHelper.RunCommand("update tblPledge set IntimationLetterSent = @IntimationLetterSent, IntimationLetterSentOn = @IntimationLetterSentOn, " +
                 "IntimationLetterPostalIdOrMode = @IntimationLetterPostalIdOrMode, IntimationLetterReceivedBy = @IntimationLetterReceivedBy where ShopCode = @ShopCode and BillNumber = @BillNumber", Params, ref strError);
         }
@@ -139,7 +131,7 @@ namespace PawnManagement
             List<OleDbParameter> Params = new List<OleDbParameter>();
             for (int i = 0; i < columns.Length; i++)
                 Params.Add(new OleDbParameter(columns[i], values[i]));
-            Params.AddRange(getParameters(ShopCode, BillNumber));
+            Params.AddRange(Classes.PawnManagementClasses.PledgeClass.getParameters(ShopCode, BillNumber));
             strQuery = "update tblPledge set " + string.Join(", ", Array.ConvertAll(columns, c => c + " = @" + c)) + " where ShopCode = @ShopCode and BillNumber = @BillNumber";
             return Params;
         }

@@ -265,7 +265,7 @@ namespace PawnManagement.Tests
         [Fact]
         public void PawnManagementClass_BuildsTheRedemptionBillInTheDefaultFormat()
         {
-            Run("insert into tblredemptionprintSettings values ('Bill2.rpt', 'Y')");
+            FormMain.strDefaultRedemptionPrintFormat = "Bill2.rpt";
             Run("insert into tblPledge (ShopCode, BillNumber, CustomerName) values ('S1', 'A1', 'RAMU')");
             Run("insert into tblRedemption (ShopCode, BillNumber, PledgeBillNumber, Amount) values ('S1', 'R1', 'A1', 5000)");
             var bill = PawnManagementClass.getRedemptionBill("R1", "S1");

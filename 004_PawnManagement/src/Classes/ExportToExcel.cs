@@ -15,9 +15,10 @@ namespace PawnManagement.Classes
         public static void exportToExcel(DataGridView grid, string strGridName, string strUserName)
         {
             DataTable dt = new DataTable(strGridName);
-            foreach (string strHeader in GridClipboard.getRows(grid)[0])
+            var rows = GridClipboard.getRows(grid);
+            foreach (string strHeader in rows[0])
                 dt.Columns.Add(strHeader);
-            foreach (string[] row in GridClipboard.getRows(grid).Skip(1))
+            foreach (string[] row in rows.Skip(1))
                 dt.Rows.Add(row);
             using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel files (*.xlsx)|*.xlsx", FileName = strGridName + ".xlsx" })
                 if (dialog.ShowDialog() == DialogResult.OK)

@@ -42,7 +42,6 @@ namespace PawnManagement.Forms
         private Glass.GlassButton btnSave;
         private Glass.GlassButton btnDelete;
 
-        string strFormType = "";
         string strTransactionNumber = "";
         string strTransactionType = "REGULAR";
         string strShopCode = "";
@@ -55,14 +54,12 @@ namespace PawnManagement.Forms
         /// </summary>
         public FormBankTransactions(string strFORMTYPE, string strTRANSACTIONNUMBER)
         {
-            strFormType = strFORMTYPE;
             strTransactionNumber = strTRANSACTIONNUMBER;
             InitializeComponent();
         }
 
         public FormBankTransactions(string strFORMTYPE, string strTRANSACTIONTYPE, string strSHOPCODE, string strBILLNUMBER, string strCUSTOMERCODE, string strAMOUNT)
         {
-            strFormType = strFORMTYPE;
             strTransactionType = strTRANSACTIONTYPE;
             strShopCode = strSHOPCODE;
             strBillNumber = strBILLNUMBER;
@@ -86,7 +83,7 @@ namespace PawnManagement.Forms
             cbShopCodes.Items.AddRange(ShopDetailsClass.return_List_Of_string_getShopCodes().ToArray());
             if (cbAccountNumber.Items.Count > 0) cbAccountNumber.SelectedIndex = 0;
             reset();
-            if (strTransactionNumber != "" && PaymentsTransactionsClass.return_True_checkIfTransactionNumberExists(strTransactionNumber))
+            if (strTransactionNumber != "")
                 fetchTransaction(strTransactionNumber);
         }
 

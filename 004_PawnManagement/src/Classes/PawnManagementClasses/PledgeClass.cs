@@ -10,7 +10,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
     /// </summary>
     class PledgeClass
     {
-        private static List<OleDbParameter> getParameters(string strShopCode, string strBillNumber)
+        internal static List<OleDbParameter> getParameters(string strShopCode, string strBillNumber)
         {
             List<OleDbParameter> Params = new List<OleDbParameter>();
             Params.Add(new OleDbParameter("ShopCode", strShopCode));
