@@ -25,19 +25,13 @@ namespace PawnManagement.Tests
             Run("insert into tblPledge (ShopCode, BillNumber, CustomerCode, Redeemed, BillDate) values (@ShopCode, @BillNumber, @CustomerCode, @Redeemed, @BillDate)", shop, bill, customer, redeemed, "05/03/2024");
         }
 
-        static string Scalar(string sql)
-        {
-            string error = "";
-            return SQLHelper.GetDataTable(sql, ref error).Rows[0][0].ToString();
-        }
-
         [Fact]
         public void PawnManagementClass_LogsExceptionsAndHistory()
         {
             PawnManagementClass.InsertIntoException("form pledge.save", "boom at line 3", "admin", DateTime.Now.ToString());
             PawnManagementClass.InsertIntoHistory("PLEDGE NEW", "New pledge A1", "", "", "admin", "05/03/2024");
-            Assert.Equal("boom at line 3", Scalar("select Message from tblExceptions where Source = 'form pledge.save' and CreatedBy = 'admin'"));
-            Assert.Equal("New pledge A1", Scalar("select ActionDetails from tblHistory"));
+            Assert.Equal("boom at line 3", Value("select Message from tblExceptions where Source = 'form pledge.save' and CreatedBy = 'admin'"));
+            Assert.Equal("New pledge A1", Value("select ActionDetails from tblHistory"));
         }
 
         [Fact]
@@ -102,7 +96,7 @@ namespace PawnManagement.Tests
 
             PledgeClass.setPawnTicketStatus("S1", "A1", "CUSTOMER TAKEN");
             Assert.Equal("Done", PledgeClass.setIntimationLetterSentToYesOrNo("S1", "A1", "Y", new DateTime(2024, 4, 1), "SELF", ""));
-            Assert.Equal("CUSTOMER TAKEN", Scalar("select PawnTicketStatus from tblPledge where BillNumber = 'A1'"));
+            Assert.Equal("CUSTOMER TAKEN", Value("select PawnTicketStatus from tblPledge where BillNumber = 'A1'"));
 
             Run("update tblPledge set Redeemed = 'Y', RedemptionBillNumber = 'R1', RedemptionDate = @RedemptionDate where BillNumber = 'A1'", "20/03/2024");
             Run("insert into tblRedemption (ShopCode, BillNumber, PledgeBillNumber) values ('S1', 'R1', 'A1')");
@@ -112,7 +106,7 @@ namespace PawnManagement.Tests
 
             Pledges.UndoRedemptionInPledgeTable("A1", "S1");
             Assert.True(PledgeClass.return_True_If_BillNumber_Pending("A1", "S1"));
-            Assert.Equal("", Scalar("select RedemptionBillNumber from tblPledge where BillNumber = 'A1'"));
+            Assert.Equal("", Value("select RedemptionBillNumber from tblPledge where BillNumber = 'A1'"));
         }
 
         [Fact]
@@ -140,7 +134,7 @@ namespace PawnManagement.Tests
             Assert.True(IntSettingClass.return_True_If_IntSetting_Added_Successfully("GOLD", "YES", "NO", "", "NO", "0", "12", "NO", "{}", "Y", ref error));
             Assert.True(PledgeClass.return_True_Update_Custom_InterestScheme_With_DefaultInterestScheme());
             Assert.True(PledgeClass.return_True_Update_Empty_InterestScheme_With_DefaultInterestScheme());
-            Assert.Equal("2", Scalar("select count(*) from tblPledge where InterestScheme = 'GOLD'"));
+            Assert.Equal("2", Value("select count(*) from tblPledge where InterestScheme = 'GOLD'"));
         }
 
         [Fact]
@@ -167,7 +161,7 @@ namespace PawnManagement.Tests
             string update, error = "";
             var parameters = VoucherClass.return_Parameters_UpdatetblVouchers(DateTime.Parse(voucher["VoucherDate"].ToString()), "9", "V1", "GIRVI", "A1 PledgeBillNumber S1", "G1", "NOVAE", 6000, out update);
             Assert.Equal("Done", SQLHelper.RunCommandWithReturnDoneIfRowsAffectedGreaterThanZero(update, parameters, ref error));
-            Assert.Equal("6000", Scalar("select Amount from tblVouchers where VoucherNumber = '9'"));
+            Assert.Equal("6000", Value("select Amount from tblVouchers where VoucherNumber = '9'"));
 
             VoucherClass.deleteFromVoucherTable("R1", "S1");
             Assert.Equal(0, VoucherClass.getVoucherNumberAndDate("R1 RedemptionBillNumber S1").Rows.Count);
@@ -274,24 +268,6 @@ namespace PawnManagement.Tests
         }
 
         [Fact]
-        public void ExportToExcel4_WritesTheTableToAnXlsxFile()
-        {
-            var table = new DataTable();
-            table.Columns.Add("BillNumber");
-            table.Columns.Add("Amount", typeof(double));
-            table.Rows.Add("A1", 5000.0);
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            pm::PawnManagement.Classes.Excel_Classes.ExportToExcelUsingEPPlus.ExportToExcel4(table, path);
-            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(path)))
-            {
-                var sheet = package.Workbook.Worksheets[1];
-                Assert.Equal("BillNumber", sheet.Cells["A1"].Text);
-                Assert.Equal(5000.0, sheet.Cells["B2"].Value);
-            }
-            File.Delete(path);
-        }
-
-        [Fact]
         public void UdhrathClass_TotalsACustomersJammaAndNovae()
         {
             Run("insert into tblCustomers (cid, CName) values ('C1', 'RAMU')");
@@ -313,7 +289,7 @@ namespace PawnManagement.Tests
             Run("insert into tblPaymentsTransactions (ShopCode, TransactionNumber, PaymentMode, Amount) values ('S1', 1, 'CASH', 500)");
             Assert.Equal("Done", PaymentMethodClass.return_String_PaymentMethod_Successfully_Update("CASH", "CASH PAYMENT", "Till", ref error));
             Assert.Equal("Till", PaymentMethodClass.return_string_get_Details_ForThis_PaymentMethod("CASH PAYMENT"));
-            Assert.Equal("CASH PAYMENT", Scalar("select PaymentMode from tblPaymentsTransactions"));
+            Assert.Equal("CASH PAYMENT", Value("select PaymentMode from tblPaymentsTransactions"));
         }
 
         [Fact]

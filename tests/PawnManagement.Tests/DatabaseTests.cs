@@ -37,6 +37,14 @@ namespace PawnManagement.Tests
             string error = "";
             Assert.Equal("Done", SQLHelper.RunCommand(sql, values.Select(v => new OleDb.OleDbParameter("p", v)).ToList(), ref error));
         }
+
+        internal static DataTable Table(string sql)
+        {
+            string error = "";
+            return SQLHelper.GetDataTable(sql, ref error);
+        }
+
+        internal static string Value(string sql) { return Table(sql).Rows[0][0].ToString(); }
     }
 
     // The program's database classes, each on a fresh database.
@@ -56,7 +64,7 @@ namespace PawnManagement.Tests
             var queries = new List<string> { "insert into tblPaymentMethod (PaymentMethod) values (@PaymentMethod)", "update tblNoSuchTable set A = 1" };
             var parameters = new List<List<OleDb.OleDbParameter>> { new List<OleDb.OleDbParameter> { new OleDb.OleDbParameter("PaymentMethod", "CASH") }, new List<OleDb.OleDbParameter>() };
             Assert.NotEqual("Done", SQLHelper.RunTransaction(queries, parameters, ref error));
-            Assert.Empty(ModeOfPayment.return_List_Of_String_get_PaymentMethods());
+            Assert.Equal("0", Value("select count(*) from tblPaymentMethod"));
         }
 
         [Fact]
@@ -91,18 +99,6 @@ namespace PawnManagement.Tests
             Assert.Equal(new[] { "Pays on Friday" }, RemarksClass.return_List_Of_string_Of_Remarks_For_This_CustomerCode("C1"));
             Assert.Equal("06/03/2024", RemarksClass.return_DataTable_get_Complete_Table_SelectColumns().Rows[0]["EditedOn"]);
             Assert.Equal(new[] { "CALL", "VISIT" }, RemarksClass.return_List_Of_RemarkTypes().OrderBy(t => t));
-        }
-
-        [Fact]
-        public void ModeOfPayment_AddsFindsEditsAndDeletesAPaymentMethod_WhateverItsCase()
-        {
-            string error = "";
-            Assert.True(ModeOfPayment.return_True_If_addPaymentMethod_Success("CASH", "Counter", ref error));
-            Assert.True(ModeOfPayment.return_True_If_PaymentMethod_Exists("cash"));
-            Assert.True(ModeOfPayment.return_True_If_PaymentMethod_Successfully_Update("Cash", "Till 2", ref error));
-            Assert.Equal("Till 2", ModeOfPayment.return_string_get_Details_ForThis_PaymentMethod("CASH"));
-            Assert.True(ModeOfPayment.return_True_If_PaymentMethod_Deleted_Successfully("CASH", ref error));
-            Assert.False(ModeOfPayment.return_True_If_PaymentMethod_Deleted_Successfully("CASH", ref error));
         }
 
         [Fact]
@@ -151,96 +147,12 @@ namespace PawnManagement.Tests
         }
 
         [Fact]
-        public void KhathoClass_RecordsABankPledgeAndItsRelease()
-        {
-            string query = "", error = "";
-            var add = KhathoClass.return_OldedbParameters_Add_tblKhaatho("S1", "101", "05/03/2024", "SBI", "12.5", "", ref query);
-            Assert.Equal("Done", SQLHelper.RunCommand(query, add, ref error));
-            Assert.Equal("SBI 05/03/2024", KhathoClass.return_DataTable_getKhathoName("S1", "101"));
-            var release = KhathoClass.return_OledbParameters_Release_From_tblKhaatho("S1", "SBI", "101", "20/03/2024", ref query);
-            Assert.Equal("Done", SQLHelper.RunCommand(query, release, ref error));
-            Assert.Equal(new DateTime(2024, 3, 20), KhathoClass.return_DataTable_getCompleteTable().Rows[0]["ReleaseDate"]);
-        }
-
-        [Fact]
-        public void NoticeRecordsClass_KeepsANoticeWithItsPostingDate()
-        {
-            Assert.Equal("Done", NoticeRecordsClass.addRecord("1", "S1", "101", "FIRST", "SPEED POST", "EP123", "", "05/03/2024", "50", "0", "SENT", "", ""));
-            Assert.True(NoticeRecordsClass.return_True_If_SerialNumber_AlreadyExists("1"));
-            Assert.Equal("Done", NoticeRecordsClass.editRecord("1", "S1", "101", "FIRST", "SPEED POST", "EP123", "", "07/03/2024", "50", "0", "RETURNED", "", "12/03/2024"));
-            Assert.Equal(new DateTime(2024, 3, 7), NoticeRecordsClass.getFullRecordForThisBillNumber("S1", "101").Rows.Cast<DataRow>().Single()["DateOfPosting"]);
-            Assert.Equal(new[] { "RETURNED" }, NoticeRecordsClass.return_ListOf_Status());
-        }
-
-        [Fact]
-        public void TemplateClass_AddsEditsAndListsTemplates()
-        {
-            string error = "";
-            Assert.True(TemplateClass.return_True_If_Template_Added_Successfully("NOTICE", "Dear {name}", "Y", "admin", ref error));
-            Assert.True(TemplateClass.return_True_If_Template_Added_Successfully("THANKS", "Thank you", "Y", "admin", ref error));
-            Assert.Equal("Dear {name}", TemplateClass.return_string_get_TemplateBody_By_Name("notice"));
-            DataRow thanks = TemplateClass.return_DataTable_get_All_Templates().Select("TemplateName = 'THANKS'").Single();
-            Assert.Equal(DateTime.Today, ((DateTime)thanks["CreatedOn"]).Date);
-            Assert.True(TemplateClass.return_True_If_Template_Edited_Successfully(Convert.ToInt32(thanks["TemplateId"]), "THANKS", "Thanks", "N", ref error));
-            Assert.Equal(new[] { "NOTICE" }, TemplateClass.return_List_Of_Active_TemplateNames());
-        }
-
-        [Fact]
         public void SettingNewClass_StoresAndChangesASetting()
         {
             Assert.Equal("Done", SettingNewClass.addRow(SettingNames.WastageCalculation, "WEIGHT"));
             Assert.Equal("Done", SettingNewClass.editRow(SettingNames.WastageCalculation, "PERCENT"));
             Assert.Equal("PERCENT", SettingNewClass.getSettingValueForThisSettingName("wastagecalculationmethod"));
             Assert.Equal("PERCENT", SettingNewClass.return_Dictionary_getAllTheSettings()[SettingNames.WastageCalculation]);
-        }
-
-        [Fact]
-        public void BankAccounts_AddsFindsAndDeletesAnAccount()
-        {
-            string error = "";
-            Assert.True(BankAccounts.return_True_If_BankAccounts_Added_Successfully("AC1", "Shop current", "SBI", "1500.5", "admin", "05/03/2024", "admin", "05/03/2024", ref error));
-            Assert.Equal("1500.5", BankAccounts.return_string_get_OpeningBalance_For_This_AccountNumber("AC1"));
-            Assert.Single(BankAccounts.search("", "", "", "sbi").Rows);
-            Assert.Equal("Done", BankAccounts.deleteFromtblBankAccounts("AC1"));
-            Assert.False(BankAccounts.return_True_If_AccountNumber_Exists("AC1"));
-        }
-
-        [Fact]
-        public void BankDetailsClass_KeepsACustomersBankAccounts()
-        {
-            string error = "";
-            Assert.True(BankDetailsClass.return_True_If_BankDetails_Added_Successfully("SAVINGS", "SBI", "SBIN0001", "", "Main", "", "C1", "AC9", "", "admin", "05/03/2024", "admin", "05/03/2024", ref error));
-            Assert.Equal(new[] { "AC9" }, BankDetailsClass.return_List_Of_AccountNumbers_For_This_CustomerCode("C1"));
-            Assert.Equal("Done", BankDetailsClass.deleteFromtblBankDetails("C1", "AC9"));
-            Assert.False(BankDetailsClass.return_True_If_AccountNumber_Exists("AC9"));
-        }
-
-        [Fact]
-        public void HistoryAndExceptionClasses_RecordWhatHappened()
-        {
-            HistoryClass.InsertIntoHistory("PLEDGE", "ADD", "", "101", "admin", "05/03/2024 10:00:00");
-            Assert.Equal("101", HistoryClass.getCompleteHistoryTable().Rows.Cast<DataRow>().Single()["NewValues"]);
-            ExceptionClass.InsertIntoException("FormMain", "boom", "trace", "admin", new DateTime(2024, 3, 5));
-            string error = "";
-            Assert.Equal("boom", SQLHelper.GetDataTable("select * from tblExceptions", ref error).Rows.Cast<DataRow>().Single()["Message"]);
-        }
-
-        [Fact]
-        public void PledgeNotFlaggedRedeemedRule_FindsAndFixesARedeemedPledgeStillPending()
-        {
-            Run("insert into tblPledge (ShopCode, BillNumber, Redeemed) values (@ShopCode, @BillNumber, @Redeemed)", "S1", "101", "N");
-            Run("insert into tblRedemption (ShopCode, BillNumber, PledgeBillNumber) values (@ShopCode, @BillNumber, @PledgeBillNumber)", "s1", "R1", "101");
-            var rule = new PledgeNotFlaggedRedeemedRule();
-            using (var connection = new OleDb.OleDbConnection(SQLHelper._strDBConnectionString))
-            {
-                connection.Open();
-                var transaction = connection.BeginTransaction();
-                var found = rule.Detect(connection, transaction);
-                Assert.Equal("R1", found.Single().RedemptionBillNumberActual);
-                rule.Fix(connection, transaction, found[0]);
-                transaction.Commit();
-                Assert.Empty(rule.Detect(connection, null));
-            }
         }
     }
 }

@@ -28,9 +28,9 @@ namespace PawnManagement.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
         }
 
-        static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+        internal static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
 
-        static void Click(Control form, string button) { Find<Button>(form, button).PerformClick(); }
+        internal static void Click(Control form, string button) { Find<Button>(form, button).PerformClick(); }
 
         static void Pick(Control form, string grid, string column, string value)
         {
@@ -43,7 +43,7 @@ namespace PawnManagement.Tests
             return Find<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToList();
         }
 
-        static T Shown<T>(T form) where T : Form { form.Show(); return form; }
+        internal static T Shown<T>(T form) where T : Form { form.Show(); return form; }
 
         static void Set(Control form, string name, string text) { Find<Control>(form, name).Text = text; }
 
@@ -55,14 +55,6 @@ namespace PawnManagement.Tests
             grid.EditingControl.Text = text;
             grid.EndEdit();
         }
-
-        internal static DataTable Table(string sql)
-        {
-            string error = "";
-            return SQLHelper.GetDataTable(sql, ref error);
-        }
-
-        internal static string Value(string sql) { return Table(sql).Rows[0][0].ToString(); }
 
         // Answers the modal dialogs that a click opens, one step each, in order. A step is taken off
         // before it acts, so a dialog that its action opens is answered by the next step.

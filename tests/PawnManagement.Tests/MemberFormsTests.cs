@@ -9,6 +9,7 @@ using pm::PawnManagement;
 using pm::PawnManagement.Classes.PawnManagementClasses;
 using pm::PawnManagement.Forms;
 using Xunit;
+using static PawnManagement.Tests.MasterFormsTests;
 
 namespace PawnManagement.Tests
 {
@@ -17,22 +18,6 @@ namespace PawnManagement.Tests
     [Collection("Database")]
     public class MemberFormsTests : FreshDatabase
     {
-        static T Shown<T>(T form) where T : Form
-        {
-            form.Show();
-            return form;
-        }
-
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        static void Click(Form form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
-        }
-
         [Fact]
         public void FormShopDetailss_TheShopAddedAndSelectedIsTheOneStartUpGets_AndEditsAreSaved()
         {

@@ -9,6 +9,7 @@ using pm::PawnManagement.Classes.PawnManagementClasses;
 using SmsLibrary;
 using Stubs;
 using Xunit;
+using static PawnManagement.Tests.MasterFormsTests;
 
 namespace PawnManagement.Tests
 {
@@ -16,17 +17,6 @@ namespace PawnManagement.Tests
     [Collection("Database")]
     public class OutsideServersTests : FreshDatabase
     {
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        static DataTable Rows(string sql)
-        {
-            string error = "";
-            return SQLHelper.GetDataTable(sql, ref error);
-        }
-
         // Message Master's default account with this key, read as start-up reads it, and a template.
         static void AccountAndTemplate(string apiKey)
         {
@@ -98,7 +88,7 @@ namespace PawnManagement.Tests
                 Assert.Equal("RAMU|1500|", call["variables_values"]);
                 Assert.Equal("9876543210", call["numbers"]);
                 Assert.Equal("SENT: SMS sent successfully.", status);
-                DataRow sent = Rows("select * from tblSentSms").Rows.Cast<DataRow>().Single();
+                DataRow sent = Table("select * from tblSentSms").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "9876543210", "C7", "SENT", "" }, new[] { sent["PhoneNumber"], sent["CustomerCode"], sent["Status"], sent["ErrorMessage"] });
                 Assert.Contains("RAMU|1500", sent["MessageText"].ToString());
             }
@@ -120,7 +110,7 @@ namespace PawnManagement.Tests
 
                 Assert.Single(gateway.Received);
                 Assert.Equal("FAILED: Invalid authorization key", status);
-                DataRow sent = Rows("select * from tblSentSms").Rows.Cast<DataRow>().Single();
+                DataRow sent = Table("select * from tblSentSms").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "FAILED", "Invalid authorization key" }, new[] { sent["Status"], sent["ErrorMessage"] });
             }
         }
@@ -154,7 +144,7 @@ namespace PawnManagement.Tests
                     form.Close();
 
                     Assert.Equal("WEEKLY", FormMain.strOnlineBackup);
-                    Assert.Equal("WEEKLY", Rows("select OnlineBackup from tblsettings").Rows[0][0]);
+                    Assert.Equal("WEEKLY", Table("select OnlineBackup from tblsettings").Rows[0][0]);
                     Assert.Equal("Online Backup successfull", status);
                     var uploaded = drive.Files.Single();
                     Assert.Equal(database, uploaded.Value);

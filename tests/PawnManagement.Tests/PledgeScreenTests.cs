@@ -27,8 +27,6 @@ namespace PawnManagement.Tests
             Run("insert into tblCustomers (cid, CName, Relation, RelationName, Cno, CAddr1) values ('1', 'RAMU', 'S/O', 'SOMU', '12', 'MAIN ROAD')");
         }
 
-        static T Get<T>(Form form, string name) { return Field<T>(form, name); }
-
         static void Press(Form form, string handler, Keys key)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new KeyEventArgs(key) });
@@ -40,24 +38,24 @@ namespace PawnManagement.Tests
         {
             Field<ToolStripMenuItem>(main, menuItem).PerformClick();
             var form = (FormPledgePledge)Field<Panel>(main, "pnlMain").Controls[0];
-            Assert.True(Pump(() => Get<ToolStripMenuItem>(form, "changeInterestSchemeToolStripMenuItem").DropDownItems.Count > 0));
+            Assert.True(Pump(() => Field<ToolStripMenuItem>(form, "changeInterestSchemeToolStripMenuItem").DropDownItems.Count > 0));
             return form;
         }
 
         // The name is typed until the list shows the customer, and Return there picks the first.
         static void PickCustomer(FormPledgePledge f, string name)
         {
-            Get<TextBox>(f, "tbxCustomerName").Select();
-            Get<TextBox>(f, "tbxCustomerName").Text = name;
-            Assert.True(Get<DataGridView>(f, "dgvCustomerDetails").Visible);
+            Field<TextBox>(f, "tbxCustomerName").Select();
+            Field<TextBox>(f, "tbxCustomerName").Text = name;
+            Assert.True(Field<DataGridView>(f, "dgvCustomerDetails").Visible);
             Press(f, "dgvCustomerDetails_KeyDown", Keys.Return);
         }
 
         // Waits for the customer's pending pledges, which the background worker loads with interest.
         static DataGridView Pending(FormPledgePledge f, int bills)
         {
-            Assert.True(Pump(() => Get<TextBox>(f, "tbxNoOfBills").Text == bills.ToString()));
-            return Get<DataGridView>(f, "dgvCustomerPledgeDetails");
+            Assert.True(Pump(() => Field<TextBox>(f, "tbxNoOfBills").Text == bills.ToString()));
+            return Field<DataGridView>(f, "dgvCustomerPledgeDetails");
         }
 
         // A new pledge screen on shop S1 with customer 1 chosen, once their pending pledges are in.
@@ -66,7 +64,7 @@ namespace PawnManagement.Tests
             Started(main =>
             {
                 var f = Open(main, "pledgeToolStripMenuItem");
-                Get<ComboBox>(f, "cbShopCodes").Text = "S1";
+                Field<ComboBox>(f, "cbShopCodes").Text = "S1";
                 PickCustomer(f, "RA");
                 test(f, Pending(f, bills));
             });
@@ -76,15 +74,15 @@ namespace PawnManagement.Tests
         // 0.5 g, the value, the amount and a rate of 12.
         static void Enter(FormPledgePledge f, string amount, string customer = "RA", bool newArticle = true)
         {
-            Get<ComboBox>(f, "cbShopCodes").Text = "S1";
+            Field<ComboBox>(f, "cbShopCodes").Text = "S1";
             if (customer != null) PickCustomer(f, customer);
-            var articles = Get<DataGridView>(f, "dgvArticles");
+            var articles = Field<DataGridView>(f, "dgvArticles");
             articles.Select();
             using (newArticle ? new Dialogs().Answer(DialogResult.Yes) : new Dialogs())
                 Type(articles, 0, "colArticles", "RING");
             Type(articles, 0, "colNo", "2");
             foreach (var (box, text) in new[] { ("tbxweight", "10.500"), ("tbxDeductions", "0.500"), ("tbxNetWeight", "10.000"), ("tbxPureWeight", "10.000"), ("tbxValue", "50000"), ("tbxAmount", amount), ("tbxInteresRate", "12") })
-                Get<TextBox>(f, box).Text = text;
+                Field<TextBox>(f, box).Text = text;
         }
 
         // Save is clicked, which takes the focus to it.
@@ -92,8 +90,8 @@ namespace PawnManagement.Tests
         {
             using (answers)
             {
-                Get<Button>(f, "btnSave").Select();
-                Get<Button>(f, "btnSave").PerformClick();
+                Field<Button>(f, "btnSave").Select();
+                Field<Button>(f, "btnSave").PerformClick();
             }
         }
 
@@ -128,8 +126,8 @@ namespace PawnManagement.Tests
                 FormMain.licenceValidTill = DateTime.Today.AddYears(1);
                 var f = Open(main, "pledgeToolStripMenuItem");
                 Enter(f, "30000");
-                Assert.Equal("1", Get<TextBox>(f, "tbxBillNumber").Text);
-                Assert.Equal("300", Get<TextBox>(f, "tbxTotalInterest").Text);
+                Assert.Equal("1", Field<TextBox>(f, "tbxBillNumber").Text);
+                Assert.Equal("300", Field<TextBox>(f, "tbxTotalInterest").Text);
                 Save(f, new Dialogs().Answer(DialogResult.Yes));
 
                 var pledge = Table("select * from tblPledge").Rows.Cast<DataRow>().Single();
@@ -139,19 +137,19 @@ namespace PawnManagement.Tests
                 Assert.Equal("RING|2", Value("select Articles || '|' || Num from tblPledgeArticles where BillNumber = '1'"));
                 Assert.Equal(new[] { "1 PledgeBillNumber S1|NOVAE|30000.0", "1 INTEREST GIRVI S1|JAMMA|300.0" },
                     Table("select VoucherDescription || '|' || JammaOrNovae || '|' || Amount from tblVouchers order by VoucherNumber").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-                Assert.Equal("", Get<TextBox>(f, "tbxCustomerCode").Text);
+                Assert.Equal("", Field<TextBox>(f, "tbxCustomerCode").Text);
 
                 // A new customer, added with F12, on the next bill.
-                Get<ComboBox>(f, "cbShopCodes").Select();
+                Field<ComboBox>(f, "cbShopCodes").Select();
                 using (new Dialogs().Then<FormAddCustomer>(add =>
                 {
                     add.Controls.Find("tbxCName", true)[0].Text = "SITA";
                     ((Button)add.Controls.Find("btnSave", true)[0]).PerformClick();
                 }))
                     Press(f, "FormPledgePledge_KeyDown", Keys.F12);
-                Assert.Equal("2", Get<TextBox>(f, "tbxCustomerCode").Text);
+                Assert.Equal("2", Field<TextBox>(f, "tbxCustomerCode").Text);
                 Enter(f, "20000", customer: null, newArticle: false);
-                Get<TextBox>(f, "tbxReleaseDate").Select();
+                Field<TextBox>(f, "tbxReleaseDate").Select();
                 Save(f, new Dialogs().Answer(DialogResult.Yes));
                 Assert.Equal("2", Value("select CustomerCode from tblPledge where BillNumber = '2'"));
 
@@ -163,7 +161,7 @@ namespace PawnManagement.Tests
                 PickCustomer(f, "RA");
                 var pending = Pending(f, 1).Rows[0];
                 Assert.Equal("1|0|0", pending.Cells["BillNumber"].Value + "|" + pending.Cells["NoOfMonths"].Value + "|" + pending.Cells["Interest"].Value);
-                Assert.Equal("30000.00", Get<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
+                Assert.Equal("30000.00", Field<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
             });
         }
 
@@ -183,9 +181,9 @@ namespace PawnManagement.Tests
                 FormMain.licenceValidTill = DateTime.Today.AddYears(1);
                 foreach (var (box, bad, good) in new[] { ("tbxCustomerCode", "", "1"), ("tbxNetWeight", "11.000", "10.000"), ("tbxReleaseDate", DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy"), DateTime.Today.AddYears(1).ToString("dd/MM/yyyy")) })
                 {
-                    Get<TextBox>(f, box).Text = bad;
+                    Field<TextBox>(f, box).Text = bad;
                     Save(f, new Dialogs());
-                    Get<TextBox>(f, box).Text = good;
+                    Field<TextBox>(f, box).Text = good;
                 }
                 Assert.Equal("0", Value("select count(*) from tblPledge"));
                 Assert.Equal("0", Value("select count(*) from tblPledgeArticles"));
@@ -200,16 +198,16 @@ namespace PawnManagement.Tests
             {
                 FormMain.licenceValidTill = DateTime.Today.AddYears(1);
                 var f = Open(main, "oldPledgeToolStripMenuItem");
-                Get<ComboBox>(f, "cbShopCodes").Text = "S1";
-                var bill = Get<TextBox>(f, "tbxBillNumber");
+                Field<ComboBox>(f, "cbShopCodes").Text = "S1";
+                var bill = Field<TextBox>(f, "tbxBillNumber");
                 bill.Select();
                 Assert.Equal("2", bill.Text);
                 bill.Text = "1";
                 Assert.Equal(Color.Red, bill.ForeColor);
                 bill.Text = "7";
-                Get<MaskedTextBox>(f, "tbxBillDate").Text = DateTime.Today.AddDays(-3).ToString("dd/MM/yyyy");
+                Field<MaskedTextBox>(f, "tbxBillDate").Text = DateTime.Today.AddDays(-3).ToString("dd/MM/yyyy");
                 Enter(f, "20000", newArticle: false);
-                Get<TextBox>(f, "tbxReleaseDate").Text = DateTime.Today.AddYears(1).ToString("dd/MM/yyyy");
+                Field<TextBox>(f, "tbxReleaseDate").Text = DateTime.Today.AddYears(1).ToString("dd/MM/yyyy");
 
                 bill.Text = "1";
                 var answers = new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.No);
@@ -234,8 +232,8 @@ namespace PawnManagement.Tests
                 Run("update tblShopDetails set PledgeBillNumberSeries = 'A'");
                 var f = Open(main, "pledgeToolStripMenuItem");
                 Enter(f, "30000");
-                Get<TextBox>(f, "tbxReminder").Text = "CALL ON FRIDAY";
-                Get<TextBox>(f, "tbxReleaseDate").Text = DateTime.Today.AddMonths(6).ToString("dd/MM/yyyy");
+                Field<TextBox>(f, "tbxReminder").Text = "CALL ON FRIDAY";
+                Field<TextBox>(f, "tbxReleaseDate").Text = DateTime.Today.AddMonths(6).ToString("dd/MM/yyyy");
                 Save(f, new Dialogs().Answer(DialogResult.Yes));
                 Assert.Equal("A1", Value("select BillNumber from tblPledge"));
 
@@ -246,15 +244,15 @@ namespace PawnManagement.Tests
                 Run("update tblPledge set InterestScheme = 'MONTHLY'");
                 Run("insert into tblInterest (Type, FromAmount, ToAmount, Chit, Interest, SymbolToDisplay) values ('GOLD', 0, 100000, '0', '18', '')");
                 var edit = Open(main, "pledgeEditToolStripMenuItem");
-                Get<ComboBox>(edit, "cbShopCodes").Text = "S1";
-                var bill = Get<TextBox>(edit, "tbxBillNumber");
+                Field<ComboBox>(edit, "cbShopCodes").Text = "S1";
+                var bill = Field<TextBox>(edit, "tbxBillNumber");
                 bill.Select();
                 Assert.Equal("A0", bill.Text);
                 bill.Text = "A1";
-                Get<TextBox>(edit, "tbxCustomerName").Select();
-                Assert.Equal("30000", Get<TextBox>(edit, "tbxAmount").Text);
-                Assert.Equal("RING", Get<DataGridView>(edit, "dgvArticles").Rows[0].Cells["colArticles"].Value);
-                Get<TextBox>(edit, "tbxAmount").Text = "25000";
+                Field<TextBox>(edit, "tbxCustomerName").Select();
+                Assert.Equal("30000", Field<TextBox>(edit, "tbxAmount").Text);
+                Assert.Equal("RING", Field<DataGridView>(edit, "dgvArticles").Rows[0].Cells["colArticles"].Value);
+                Field<TextBox>(edit, "tbxAmount").Text = "25000";
                 Save(edit, new Dialogs().Answer(DialogResult.Yes));
 
                 var pledge = Table("select * from tblPledge").Rows.Cast<DataRow>().Single();
@@ -277,15 +275,15 @@ namespace PawnManagement.Tests
             {
                 FormMain.licenceValidTill = DateTime.Today.AddYears(1);
                 var f = Open(main, "pledgeToolStripMenuItem");
-                Get<ComboBox>(f, "cbShopCodes").Text = "S1";
+                Field<ComboBox>(f, "cbShopCodes").Text = "S1";
                 PickCustomer(f, "RA");
-                Get<TextBox>(f, "tbxOldBillNumber").Select();
+                Field<TextBox>(f, "tbxOldBillNumber").Select();
                 Press(f, "textBox1_KeyUp", Keys.Down);
-                Assert.True(Get<DataGridView>(f, "dgvPendingPledges").Visible);
+                Assert.True(Field<DataGridView>(f, "dgvPendingPledges").Visible);
                 Press(f, "dgvPendingPledges_KeyDown", Keys.Return);
-                Assert.Equal("1[30000]", Get<TextBox>(f, "tbxOldBillNumber").Text);
-                Assert.Equal("30000", Get<TextBox>(f, "tbxAmount").Text);
-                Get<TextBox>(f, "tbxInteresRate").Text = "12";
+                Assert.Equal("1[30000]", Field<TextBox>(f, "tbxOldBillNumber").Text);
+                Assert.Equal("30000", Field<TextBox>(f, "tbxAmount").Text);
+                Field<TextBox>(f, "tbxInteresRate").Text = "12";
                 Save(f, new Dialogs().Answer(DialogResult.Yes));
                 Assert.Equal("1[30000]|10.0|30000.0|RING(GOLD RING)- 2", Value("select OldBillNumber || '|' || NetWeight || '|' || Amount || '|' || Articles from tblPledge where BillNumber = '2'"));
                 Assert.Equal("RING", Value("select Articles from tblPledgeArticles where BillNumber = '2'"));
@@ -301,16 +299,16 @@ namespace PawnManagement.Tests
             OnPending(1, (f, pending) =>
             {
                 Assert.Equal(new[] { "1|2|600" }, pending.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BillNumber"].Value + "|" + r.Cells["NoOfMonths"].Value + "|" + r.Cells["Interest"].Value));
-                Assert.Equal("30600.00", Get<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
+                Assert.Equal("30600.00", Field<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
 
-                var view = Get<ComboBox>(f, "cbView");
+                var view = Field<ComboBox>(f, "cbView");
                 view.SelectedItem = "RELEASED";
-                Assert.Equal("2", Get<DataGridView>(f, "dgvRedeemedPledges").Rows.Cast<DataGridViewRow>().Single().Cells["BillNumber"].Value);
-                Assert.Equal("20600", Get<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
+                Assert.Equal("2", Field<DataGridView>(f, "dgvRedeemedPledges").Rows.Cast<DataGridViewRow>().Single().Cells["BillNumber"].Value);
+                Assert.Equal("20600", Field<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
                 view.SelectedItem = "AUCTIONED";
-                Assert.Equal("3", Get<DataGridView>(f, "dgvAuctionedPledges").Rows.Cast<DataGridViewRow>().Single().Cells["BillNumber"].Value);
+                Assert.Equal("3", Field<DataGridView>(f, "dgvAuctionedPledges").Rows.Cast<DataGridViewRow>().Single().Cells["BillNumber"].Value);
                 view.SelectedItem = "PENDING";
-                Assert.Equal("30600.00", Get<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
+                Assert.Equal("30600.00", Field<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
             });
         }
 
@@ -323,14 +321,14 @@ namespace PawnManagement.Tests
             OnPending(1, (f, pending) =>
             {
                 Assert.Equal("600", pending.Rows[0].Cells["Interest"].Value.ToString());
-                Get<ToolStripMenuItem>(f, "changeInterestSchemeToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "FLAT").PerformClick();
+                Field<ToolStripMenuItem>(f, "changeInterestSchemeToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "FLAT").PerformClick();
                 Assert.Equal("FLAT", pending.Rows[0].Cells["InterestScheme"].Value);
                 Assert.NotEqual("600", pending.Rows[0].Cells["Interest"].Value.ToString());
                 Assert.Equal("SIMPLE_INT", Value("select InterestScheme from tblPledge"));
 
                 var answers = new Dialogs().Answer(DialogResult.OK);
                 using (answers)
-                    Get<ToolStripMenuItem>(f, "updateInterestSchemeToolStripMenuItem").PerformClick();
+                    Field<ToolStripMenuItem>(f, "updateInterestSchemeToolStripMenuItem").PerformClick();
                 Assert.Equal("Successfully Updated", answers.Messages.Single());
                 Assert.Equal("FLAT", Value("select InterestScheme from tblPledge"));
             });
@@ -343,13 +341,13 @@ namespace PawnManagement.Tests
             OnPending(1, (f, pending) =>
             {
                 pending.CurrentCell = pending.Rows[0].Cells["BillNumber"];
-                Get<ToolStripMenuItem>(f, "pawnTicketWithShopToolStripMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(f, "pawnTicketWithShopToolStripMenuItem").PerformClick();
                 Assert.Equal("IN SHOP", Value("select PawnTicketStatus from tblPledge"));
                 Assert.True(Pump(() => pending.Rows.Count == 1 && pending.Rows[0].Cells["PawnTicketStatus"].Value.ToString() == "IN SHOP"));
 
                 pending.CurrentCell = pending.Rows[0].Cells["BillNumber"];
                 using (new Dialogs().Answer(DialogResult.Yes))
-                    Get<ToolStripMenuItem>(f, "closeToolStripMenuItem").PerformClick();
+                    Field<ToolStripMenuItem>(f, "closeToolStripMenuItem").PerformClick();
                 Assert.Equal("0", Value("select count(*) from tblPledge"));
                 Assert.Equal("0", Value("select count(*) from tblPledgeArticles"));
                 Assert.True(Pump(() => pending.Rows.Count == 0));
@@ -363,7 +361,7 @@ namespace PawnManagement.Tests
             OnPending(1, (f, pending) =>
             {
                 var others = Application.OpenForms.Cast<Form>().ToList();
-                Get<ToolStripMenuItem>(f, "printNoticeToolStripMenuItem").DropDownItems[0].PerformClick();
+                Field<ToolStripMenuItem>(f, "printNoticeToolStripMenuItem").DropDownItems[0].PerformClick();
                 var viewer = Application.OpenForms.OfType<FormCrystalReportViewer>().Single(v => !others.Contains(v));
                 var report = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.Controls[0].GetType().GetProperty("ReportSource").GetValue(viewer.Controls[0]);
                 Assert.EndsWith("Notice.rpt", report.FileName);
@@ -377,7 +375,7 @@ namespace PawnManagement.Tests
                     customer = (CrystalDecisions.CrystalReports.Engine.ReportDocument)v.Controls[0].GetType().GetProperty("ReportSource").GetValue(v.Controls[0]);
                     v.Close();
                 }))
-                    Get<ToolStripMenuItem>(f, "printCustomerDetailsToolStripMenuItem").DropDownItems[0].PerformClick();
+                    Field<ToolStripMenuItem>(f, "printCustomerDetailsToolStripMenuItem").DropDownItems[0].PerformClick();
                 Assert.Equal("RAMU", customer.DataSource.Rows.Cast<DataRow>().Single()["CName"]);
                 Assert.Equal("1", customer.Subreports[0].DataSource.Rows.Cast<DataRow>().Single()["BillNumber"]);
             });
@@ -395,12 +393,12 @@ namespace PawnManagement.Tests
                 Started(main =>
                 {
                     var f = Open(main, "pledgeToolStripMenuItem");
-                    Get<ComboBox>(f, "cbShopCodes").Text = "S1";
+                    Field<ComboBox>(f, "cbShopCodes").Text = "S1";
                     PickCustomer(f, "RA");
                     using (new Dialogs().Then<Form>(File(folder + "ring.png")))
-                        Get<Button>(f, "btnSelectPhoto").PerformClick();
+                        Field<Button>(f, "btnSelectPhoto").PerformClick();
                     Assert.True(System.IO.File.Exists(folder + "Photos/Jewels/1 S1.png"));
-                    Assert.NotNull(Get<PictureBox>(f, "pbJewelPhoto").Image);
+                    Assert.NotNull(Field<PictureBox>(f, "pbJewelPhoto").Image);
                 });
             }
             finally
@@ -420,7 +418,7 @@ namespace PawnManagement.Tests
                 OnPending(1, (f, pending) =>
                 {
                     using (new Dialogs().Answer(DialogResult.Yes).Then<Form>(File(path)))
-                        Get<ToolStripMenuItem>(f, "exportToExcelOption1ToolStripMenuItem").PerformClick();
+                        Field<ToolStripMenuItem>(f, "exportToExcelOption1ToolStripMenuItem").PerformClick();
                     using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(path)))
                         Assert.Contains(package.Workbook.Worksheets[1].Cells.Select(c => c.Text), t => t == "30000");
                     Assert.Equal("EXPORT TO EXCEL", Value("select ActionPipe from tblHistory"));
