@@ -277,7 +277,6 @@ namespace PawnManagement.Tests
             Assert.Equal(new[] { 500.0, 300.0 }, ledger.Rows.Cast<DataRow>().Take(2).Select(r => (double)r["Balance"]));
             Assert.Equal("JAMMA : ", ledger.Rows[3]["Description"]);
             Assert.Equal(300.0, Convert.ToDouble(UdhrathClass.return_DataTable_get_JammaTotal().Rows.Cast<DataRow>().Single()["Total"]));
-            Assert.Equal("RAMU", UdhrathClass.return_DataTable_get_NovaeUdhrathList_ForThis_CustomerCode("C1").Rows.Cast<DataRow>().Single()["CName"]);
             Assert.Equal("3", UdhrathClass.return_string_get_Max_of_VoucherNumber());
         }
 

@@ -250,7 +250,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
         public static DataTable return_DataTable_get_JammaUdhrathList_ForThis_CustomerCode(string strCustomerCode)
         {
             string strErrorReport = "";
-            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
+            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
 
             List<OleDbParameter> arrParameters = new List<OleDbParameter>();
             arrParameters.Add(new OleDbParameter("CustomerCode", strCustomerCode));
@@ -262,7 +262,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
         public static DataTable return_DataTable_get_NovaeUdhrathList_ForThis_CustomerCode(string strCustomerCode)
         {
             string strErrorReport = "";
-            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
+            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
 
             List<OleDbParameter> arrParameters = new List<OleDbParameter>();
             arrParameters.Add(new OleDbParameter("CustomerCode", strCustomerCode));
