@@ -42,6 +42,7 @@ namespace PawnManagement
             this.label4 = new System.Windows.Forms.Label();
             this.tbxCustomerName = new System.Windows.Forms.TextBox();
             this.btnAdd = new Glass.GlassButton();
+            this.btnEdit = new Glass.GlassButton();
             this.label5 = new System.Windows.Forms.Label();
             this.tbxCustomerCode = new System.Windows.Forms.TextBox();
             this.tbxUdhrath = new System.Windows.Forms.TextBox();
@@ -95,6 +96,7 @@ namespace PawnManagement
             this.tbxAmount = new System.Windows.Forms.TextBox();
             this.label22 = new System.Windows.Forms.Label();
             this.cbInterestScheme = new System.Windows.Forms.ComboBox();
+            this.btnViewInterestScheme = new Glass.GlassButton();
             this.label23 = new System.Windows.Forms.Label();
             this.tbxInteresRate = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
@@ -108,10 +110,13 @@ namespace PawnManagement
             this.btnSave = new Glass.GlassButton();
             this.btnSelectPhoto = new Glass.GlassButton();
             this.pbJewelPhoto = new System.Windows.Forms.PictureBox();
+            this.btnJewelPhoto = new Glass.GlassButton();
+            this.pbDeletePhoto = new System.Windows.Forms.PictureBox();
             this.label27 = new System.Windows.Forms.Label();
             this.cbView = new System.Windows.Forms.ComboBox();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.lblProgressBar = new System.Windows.Forms.Label();
+            this.llblClose = new System.Windows.Forms.LinkLabel();
             this.dgvCustomerPledgeDetails = new System.Windows.Forms.DataGridView();
             this.colSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dgvRedeemedPledges = new System.Windows.Forms.DataGridView();
@@ -142,6 +147,16 @@ namespace PawnManagement
             this.exportToExcelOption1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportToExcelOption2ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.exportToExcelOption3ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unSelectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.releaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.receivePartPaymentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.calculateCompoundInterestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.calculateSimpleInterestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewFullScreenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.changeColumnOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorker2 = new System.ComponentModel.BackgroundWorker();
             this.pnlShopCodes.SuspendLayout();
@@ -255,6 +270,7 @@ namespace PawnManagement
             this.pnlCustomerDetails.Controls.Add(this.label8);
             this.pnlCustomerDetails.Controls.Add(this.tbxNumberOfTimesReleaseExceedTwelveMonths);
             this.pnlCustomerDetails.Controls.Add(this.tbxNotes);
+            this.pnlCustomerDetails.Controls.Add(this.btnEdit);
             this.pnlCustomerDetails.Location = new System.Drawing.Point(3, 33);
             this.pnlCustomerDetails.Name = "pnlCustomerDetails";
             this.pnlCustomerDetails.Size = new System.Drawing.Size(640, 108);
@@ -292,6 +308,22 @@ namespace PawnManagement
             this.btnAdd.TabIndex = 1;
             this.btnAdd.Text = "Add (F12)";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.BackColor = System.Drawing.Color.AliceBlue;
+            this.btnEdit.FadeOnFocus = true;
+            this.btnEdit.ForeColorOnFocus = System.Drawing.Color.Red;
+            this.btnEdit.ForeColorOnLeave = System.Drawing.SystemColors.ControlText;
+            this.btnEdit.GlowColor = System.Drawing.Color.AliceBlue;
+            this.btnEdit.Location = new System.Drawing.Point(497, 27);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.OuterBorderColor = System.Drawing.Color.MediumSlateBlue;
+            this.btnEdit.ShineColor = System.Drawing.Color.AliceBlue;
+            this.btnEdit.Size = new System.Drawing.Size(68, 23);
+            this.btnEdit.TabIndex = 18;
+            this.btnEdit.Text = "Edit";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // label5
             // 
@@ -769,13 +801,29 @@ namespace PawnManagement
             // 
             this.cbInterestScheme.Location = new System.Drawing.Point(50, 398);
             this.cbInterestScheme.Name = "cbInterestScheme";
-            this.cbInterestScheme.Size = new System.Drawing.Size(130, 21);
+            this.cbInterestScheme.Size = new System.Drawing.Size(95, 21);
             this.cbInterestScheme.TabIndex = 18;
             this.cbInterestScheme.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbInterestScheme_KeyDown);
             this.cbInterestScheme.SelectedIndexChanged += new System.EventHandler(this.cbInterestScheme_SelectedIndexChanged);
             this.cbInterestScheme.Validating += new System.ComponentModel.CancelEventHandler(this.cbInterestScheme_Validating);
             this.cbInterestScheme.Enter += new System.EventHandler(this.cbInterestScheme_Enter);
             this.cbInterestScheme.Validated += new System.EventHandler(this.cbInterestScheme_Validated);
+            // 
+            // btnViewInterestScheme
+            // 
+            this.btnViewInterestScheme.BackColor = System.Drawing.Color.AliceBlue;
+            this.btnViewInterestScheme.FadeOnFocus = true;
+            this.btnViewInterestScheme.ForeColorOnFocus = System.Drawing.Color.Red;
+            this.btnViewInterestScheme.ForeColorOnLeave = System.Drawing.SystemColors.ControlText;
+            this.btnViewInterestScheme.GlowColor = System.Drawing.Color.AliceBlue;
+            this.btnViewInterestScheme.Location = new System.Drawing.Point(148, 397);
+            this.btnViewInterestScheme.Name = "btnViewInterestScheme";
+            this.btnViewInterestScheme.OuterBorderColor = System.Drawing.Color.MediumSlateBlue;
+            this.btnViewInterestScheme.ShineColor = System.Drawing.Color.AliceBlue;
+            this.btnViewInterestScheme.Size = new System.Drawing.Size(34, 22);
+            this.btnViewInterestScheme.TabIndex = 41;
+            this.btnViewInterestScheme.Text = "View";
+            this.btnViewInterestScheme.Click += new System.EventHandler(this.btnViewInterestScheme_Click);
             // 
             // label23
             // 
@@ -913,6 +961,35 @@ namespace PawnManagement
             this.pbJewelPhoto.TabIndex = 27;
             this.pbJewelPhoto.TabStop = false;
             // 
+            // btnJewelPhoto
+            // 
+            this.btnJewelPhoto.BackColor = System.Drawing.Color.AliceBlue;
+            this.btnJewelPhoto.FadeOnFocus = true;
+            this.btnJewelPhoto.ForeColorOnFocus = System.Drawing.Color.Red;
+            this.btnJewelPhoto.ForeColorOnLeave = System.Drawing.SystemColors.ControlText;
+            this.btnJewelPhoto.GlowColor = System.Drawing.Color.AliceBlue;
+            this.btnJewelPhoto.Location = new System.Drawing.Point(468, 424);
+            this.btnJewelPhoto.Name = "btnJewelPhoto";
+            this.btnJewelPhoto.OuterBorderColor = System.Drawing.Color.MediumSlateBlue;
+            this.btnJewelPhoto.ShineColor = System.Drawing.Color.AliceBlue;
+            this.btnJewelPhoto.Size = new System.Drawing.Size(86, 28);
+            this.btnJewelPhoto.TabIndex = 42;
+            this.btnJewelPhoto.Text = "View photo...";
+            this.btnJewelPhoto.Click += new System.EventHandler(this.btnJewelPhoto_Click);
+            // 
+            // pbDeletePhoto
+            // 
+            this.pbDeletePhoto.BackColor = System.Drawing.Color.Firebrick;
+            this.pbDeletePhoto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pbDeletePhoto.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbDeletePhoto.Location = new System.Drawing.Point(538, 458);
+            this.pbDeletePhoto.Name = "pbDeletePhoto";
+            this.pbDeletePhoto.Size = new System.Drawing.Size(18, 18);
+            this.pbDeletePhoto.TabIndex = 43;
+            this.pbDeletePhoto.TabStop = false;
+            this.toolTip1.SetToolTip(this.pbDeletePhoto, "Delete photo");
+            this.pbDeletePhoto.Click += new System.EventHandler(this.pbDeletePhoto_Click);
+            // 
             // label27
             // 
             this.label27.AutoSize = true;
@@ -947,6 +1024,17 @@ namespace PawnManagement
             this.lblProgressBar.Location = new System.Drawing.Point(948, 6);
             this.lblProgressBar.Name = "lblProgressBar";
             this.lblProgressBar.Visible = false;
+            // 
+            // llblClose
+            // 
+            this.llblClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.llblClose.AutoSize = true;
+            this.llblClose.Location = new System.Drawing.Point(1060, 6);
+            this.llblClose.Name = "llblClose";
+            this.llblClose.TabIndex = 44;
+            this.llblClose.TabStop = true;
+            this.llblClose.Text = "Close";
+            this.llblClose.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblClose_LinkClicked);
             // 
             // dgvCustomerPledgeDetails
             // 
@@ -1119,16 +1207,25 @@ namespace PawnManagement
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.printNoticeToolStripMenuItem,
             this.printCustomerDetailsToolStripMenuItem,
+            this.selectAllToolStripMenuItem,
+            this.unSelectAllToolStripMenuItem,
+            this.releaseToolStripMenuItem,
+            this.receivePartPaymentToolStripMenuItem,
             this.changeInterestSchemeToolStripMenuItem,
             this.calculateInterestToolStripMenuItem,
+            this.calculateCompoundInterestToolStripMenuItem,
+            this.calculateSimpleInterestToolStripMenuItem,
             this.updateInterestSchemeToolStripMenuItem,
             this.pawnTicketWithShopToolStripMenuItem,
             this.pawnTicketWithCustomerToolStripMenuItem,
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem,
             this.exportToExcelToolStripMenuItem,
+            this.viewFullScreenToolStripMenuItem,
             this.ChangeColumnWidthToolStripMenuItem,
+            this.changeColumnOrderToolStripMenuItem,
             this.closeToolStripMenuItem});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
-            this.contextMenuStrip2.Size = new System.Drawing.Size(210, 224);
+            this.contextMenuStrip2.Size = new System.Drawing.Size(290, 422);
             // 
             // printNoticeToolStripMenuItem
             // 
@@ -1221,6 +1318,73 @@ namespace PawnManagement
             this.exportToExcelOption3ToolStripMenuItem1.Text = "Option 3";
             this.exportToExcelOption3ToolStripMenuItem1.Click += new System.EventHandler(this.exportToExcelOption3ToolStripMenuItem1_Click);
             // 
+            // selectAllToolStripMenuItem
+            // 
+            this.selectAllToolStripMenuItem.Name = "selectAllToolStripMenuItem";
+            this.selectAllToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.selectAllToolStripMenuItem.Text = "Select All";
+            this.selectAllToolStripMenuItem.Click += new System.EventHandler(this.selectAllToolStripMenuItem_Click);
+            // 
+            // unSelectAllToolStripMenuItem
+            // 
+            this.unSelectAllToolStripMenuItem.Name = "unSelectAllToolStripMenuItem";
+            this.unSelectAllToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.unSelectAllToolStripMenuItem.Text = "Unselect All";
+            this.unSelectAllToolStripMenuItem.Click += new System.EventHandler(this.unSelectAllToolStripMenuItem_Click);
+            // 
+            // releaseToolStripMenuItem
+            // 
+            this.releaseToolStripMenuItem.Name = "releaseToolStripMenuItem";
+            this.releaseToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.releaseToolStripMenuItem.Text = "Release";
+            this.releaseToolStripMenuItem.Click += new System.EventHandler(this.releaseToolStripMenuItem_Click);
+            // 
+            // receivePartPaymentToolStripMenuItem
+            // 
+            this.receivePartPaymentToolStripMenuItem.Name = "receivePartPaymentToolStripMenuItem";
+            this.receivePartPaymentToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.receivePartPaymentToolStripMenuItem.Text = "Receive Part Payment";
+            this.receivePartPaymentToolStripMenuItem.Click += new System.EventHandler(this.receivePartPaymentToolStripMenuItem_Click);
+            // 
+            // calculateCompoundInterestToolStripMenuItem
+            // 
+            this.calculateCompoundInterestToolStripMenuItem.Name = "calculateCompoundInterestToolStripMenuItem";
+            this.calculateCompoundInterestToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.calculateCompoundInterestToolStripMenuItem.Text = "Calculate Compound Interest";
+            this.calculateCompoundInterestToolStripMenuItem.Click += new System.EventHandler(this.calculateCompoundInterestToolStripMenuItem_Click);
+            // 
+            // calculateSimpleInterestToolStripMenuItem
+            // 
+            this.calculateSimpleInterestToolStripMenuItem.Name = "calculateSimpleInterestToolStripMenuItem";
+            this.calculateSimpleInterestToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.calculateSimpleInterestToolStripMenuItem.Text = "Calculate Simple Interest";
+            this.calculateSimpleInterestToolStripMenuItem.Click += new System.EventHandler(this.calculateSimpleInterestToolStripMenuItem_Click);
+            // 
+            // setIntimationLetterAsGivenInPersonToolStripMenuItem
+            // 
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem.Name = "setIntimationLetterAsGivenInPersonToolStripMenuItem";
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem.Text = "Set Intimation Letter As Given In Person";
+            this.setIntimationLetterAsGivenInPersonToolStripMenuItem.Click += new System.EventHandler(this.setIntimationLetterAsGivenInPersonToolStripMenuItem_Click);
+            // 
+            // viewFullScreenToolStripMenuItem
+            // 
+            this.viewFullScreenToolStripMenuItem.Name = "viewFullScreenToolStripMenuItem";
+            this.viewFullScreenToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.viewFullScreenToolStripMenuItem.Text = "View Full Screen";
+            this.viewFullScreenToolStripMenuItem.Click += new System.EventHandler(this.viewFullScreenToolStripMenuItem_Click);
+            // 
+            // changeColumnOrderToolStripMenuItem
+            // 
+            this.changeColumnOrderToolStripMenuItem.Name = "changeColumnOrderToolStripMenuItem";
+            this.changeColumnOrderToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
+            this.changeColumnOrderToolStripMenuItem.Text = "Change Column Order";
+            this.changeColumnOrderToolStripMenuItem.Click += new System.EventHandler(this.changeColumnOrderToolStripMenuItem_Click);
+            // 
+            // toolTip1
+            // 
+            this.toolTip1.ShowAlways = true;
+            // 
             // backgroundWorker1
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
@@ -1301,6 +1465,10 @@ namespace PawnManagement
             this.Controls.Add(this.tbxTotalWeight);
             this.Controls.Add(this.label29);
             this.Controls.Add(this.tbxNoOfBills);
+            this.Controls.Add(this.btnViewInterestScheme);
+            this.Controls.Add(this.btnJewelPhoto);
+            this.Controls.Add(this.pbDeletePhoto);
+            this.Controls.Add(this.llblClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
             this.Name = "FormPledgePledge";
@@ -1396,5 +1564,20 @@ namespace PawnManagement
         private System.Windows.Forms.ToolStripMenuItem exportToExcelOption3ToolStripMenuItem1;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.ComponentModel.BackgroundWorker backgroundWorker2;
+        private Glass.GlassButton btnEdit;
+        private Glass.GlassButton btnViewInterestScheme;
+        private Glass.GlassButton btnJewelPhoto;
+        private System.Windows.Forms.PictureBox pbDeletePhoto;
+        private System.Windows.Forms.LinkLabel llblClose;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.ToolStripMenuItem selectAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem unSelectAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem releaseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem receivePartPaymentToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem calculateCompoundInterestToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem calculateSimpleInterestToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setIntimationLetterAsGivenInPersonToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewFullScreenToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem changeColumnOrderToolStripMenuItem;
     }
 }

@@ -355,6 +355,21 @@ namespace PawnManagement.Tests
         }
 
         [Fact]
+        public void Release_QueuesTheTickedPendingBillsForTheMainWindow_OnceEach()
+        {
+            Pledge("1", "N", 30000, DateTime.Today);
+            Pledge("2", "N", 20000, DateTime.Today);
+            FormMain.lsttoRelease.Clear();
+            OnPending(2, (f, pending) =>
+            {
+                pending.Rows[1].Cells["colSelect"].Value = false;
+                Field<ToolStripMenuItem>(f, "releaseToolStripMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(f, "releaseToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "1,S1" }, FormMain.lsttoRelease);
+            });
+        }
+
+        [Fact]
         public void Print_NoticeAndCustomerDetails_GoToTheReportWithTheTickedPledgesAndTheCustomer()
         {
             Pledge("1", "N", 30000, DateTime.Today);
