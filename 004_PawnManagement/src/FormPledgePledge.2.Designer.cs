@@ -156,6 +156,7 @@ namespace PawnManagement
             this.setIntimationLetterAsGivenInPersonToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewFullScreenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeColumnOrderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.changeColumnOrderToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorker2 = new System.ComponentModel.BackgroundWorker();
@@ -1223,9 +1224,10 @@ namespace PawnManagement
             this.viewFullScreenToolStripMenuItem,
             this.ChangeColumnWidthToolStripMenuItem,
             this.changeColumnOrderToolStripMenuItem,
+            this.changeColumnOrderToolStripMenuItem1,
             this.closeToolStripMenuItem});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
-            this.contextMenuStrip2.Size = new System.Drawing.Size(290, 422);
+            this.contextMenuStrip2.Size = new System.Drawing.Size(290, 444);
             // 
             // printNoticeToolStripMenuItem
             // 
@@ -1380,6 +1382,13 @@ namespace PawnManagement
             this.changeColumnOrderToolStripMenuItem.Size = new System.Drawing.Size(289, 22);
             this.changeColumnOrderToolStripMenuItem.Text = "Change Column Order";
             this.changeColumnOrderToolStripMenuItem.Click += new System.EventHandler(this.changeColumnOrderToolStripMenuItem_Click);
+            // 
+            // changeColumnOrderToolStripMenuItem1
+            // 
+            this.changeColumnOrderToolStripMenuItem1.Name = "changeColumnOrderToolStripMenuItem1";
+            this.changeColumnOrderToolStripMenuItem1.Size = new System.Drawing.Size(289, 22);
+            this.changeColumnOrderToolStripMenuItem1.Text = "Change Column Order (All)";
+            this.changeColumnOrderToolStripMenuItem1.Click += new System.EventHandler(this.changeColumnOrderToolStripMenuItem1_Click);
             // 
             // toolTip1
             // 
@@ -1579,5 +1588,6 @@ namespace PawnManagement
         private System.Windows.Forms.ToolStripMenuItem setIntimationLetterAsGivenInPersonToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewFullScreenToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeColumnOrderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem changeColumnOrderToolStripMenuItem1;
     }
 }

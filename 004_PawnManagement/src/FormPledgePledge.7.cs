@@ -64,9 +64,9 @@ namespace PawnManagement
             {
                 try
                 {
-                    if (File.Exists(FormMain.startUpPath + @"\Photos\JewelS\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png"))
+                    if (File.Exists(FormMain.startUpPath + @"\Photos\Jewels\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png"))
                     {
-                        File.Delete(FormMain.startUpPath + @"\Photos\JewelS\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png");
+                        File.Delete(FormMain.startUpPath + @"\Photos\Jewels\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png");
                     }
                 }
                 catch (Exception ex2)

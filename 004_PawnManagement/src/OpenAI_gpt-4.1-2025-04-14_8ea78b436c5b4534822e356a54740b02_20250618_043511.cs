@@ -773,9 +773,9 @@ namespace PawnManagement
                 {
                     // The path is built differently from the one the photo is loaded from, and any
                     // error while deleting is silently ignored.
-                    if (File.Exists(FormMain.startUpPath + "\\Photos\\JewelS\\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png"))
+                    if (File.Exists(FormMain.startUpPath + "\\Photos\\Jewels\\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png"))
                     {
-                        File.Delete(FormMain.startUpPath + "\\Photos\\JewelS\\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png");
+                        File.Delete(FormMain.startUpPath + "\\Photos\\Jewels\\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png");
                         pbJewelPhoto.Image = null;
                     }
                 }
