@@ -95,6 +95,32 @@ namespace PawnManagement.Tests
             });
         }
 
+        [Fact]
+        public void JewelleryShopDetails_SavesACompany_ThatEstimateOffersAndSavesAnEstimateFor()
+        {
+            Started(main =>
+            {
+                using (new Dialogs().Then<pm::PawnManagement.JewelleryForms.FormCompanyDetails>(f =>
+                {
+                    MasterFormsTests.Click(f, "btnAdd");
+                    MasterFormsTests.Find<DataGridView>(f, "dgvCompanyDetails").CurrentRow.Cells["CompanyCode"].Value = "JEWEL1";
+                    MasterFormsTests.Click(f, "btnSave");
+                    f.Close();
+                }))
+                    Field<ToolStripMenuItem>(main, "shopDetailsToolStripMenuItem1").PerformClick();
+                Field<ToolStripMenuItem>(main, "estimateToolStripMenuItem").PerformClick();
+                var estimate = Field<Panel>(main, "pnlMain").Controls["FormEstimate"];
+                Assert.Equal(new object[] { "JEWEL1" }, MasterFormsTests.Find<ComboBox>(estimate, "cbCompanyCode").Items.Cast<object>());
+                MasterFormsTests.Find<Control>(estimate, "tbxCustomerName").Text = "RAMU";
+                var grid = MasterFormsTests.Find<DataGridView>(estimate, "dgvParticulars");
+                grid.Rows.Add("NEW SALE");
+                MasterFormsTests.Type(grid, 0, "colParticulars", "RING");
+                using (new Dialogs().Answer(DialogResult.No))
+                    MasterFormsTests.Click(estimate, "btnSave");
+                Assert.Equal("JEWEL1", Value("select CompanyCode from tblEstimate where CustomerName = 'RAMU'"));
+            });
+        }
+
         // Each menu item, tool-strip item and shortcut button is clicked once; the dialogs it opens
         // are cancelled. None may end in an error window or an exception. Left out: Exit, and the
         // Windows programs that the toolbar and Printers start (Printers, calc, Notepad, Excel,
