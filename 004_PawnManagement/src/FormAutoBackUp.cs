@@ -70,7 +70,8 @@ namespace PawnManagement
         }
 
         /// <summary>
-        /// Start-up counts the next backup from LastBackUpDate, so a first setting starts it today.
+        /// Start-up counts the next backup from LastBackUpDate; a first setting, with none taken,
+        /// stores the earliest date, so the first backup is due at the next start.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -86,7 +87,7 @@ namespace PawnManagement
             List<OleDbParameter> lstParameters = new List<OleDbParameter>();
             lstParameters.Add(new OleDbParameter("BackUpPath", tbxBackUpPath.Text.Trim()));
             lstParameters.Add(new OleDbParameter("BackUpMode", cbBackUpMode.Text));
-            lstParameters.Add(new OleDbParameter("LastBackUpDate", strLastBackUpDate != "" ? strLastBackUpDate : DateTime.Now.ToString("dd/MM/yyyy")));
+            lstParameters.Add(new OleDbParameter("LastBackUpDate", strLastBackUpDate != "" ? strLastBackUpDate : DateTime.MinValue.ToString("dd/MM/yyyy")));
             string strError = "";
             if (SQLHelper.RunCommand(strQuery, lstParameters, ref strError) == "Done")
             {

@@ -11,13 +11,13 @@ namespace PawnManagement
     static class ShopDetailsClass
     {
         /// <summary>
-        /// The shop flagged DefaultValue = 'Y', or "" when none is.
+        /// The shop flagged DefaultValue = 'Y', or the first shop code when none is ("" with no shop).
         /// </summary>
         public static string getDefaultLicenseCode()
         {
             string strError = "";
             DataTable dt = SQLHelper.GetDataTable("select ShopCode from tblShopDetails where DefaultValue = 'Y'", ref strError);
-            return dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["ShopCode"].ToString() : "";
+            return dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["ShopCode"].ToString() : return_List_Of_string_getShopCodes().FirstOrDefault() ?? "";
         }
 
         public static List<string> return_List_Of_string_getShopCodes()

@@ -75,6 +75,19 @@ namespace PawnManagement.Tests
             });
         }
 
+        // The one shop, not marked default, is the Default License and the pledge screen's shop.
+        [Fact]
+        public void FirstStart_TheShopNotMarkedDefault_IsTheDefaultLicense_AndThePledgeScreenOpensWithIt()
+        {
+            Started(main =>
+            {
+                Assert.Equal("S1", Field<ToolStripComboBox>(main, "tscbShopCode").Text);
+                Assert.Equal("S1", FormMain.strShopCode);
+                Field<ToolStripMenuItem>(main, "pledgeToolStripMenuItem").PerformClick();
+                Assert.Equal("S1", Field<Panel>(main, "pnlMain").Controls[0].Controls.Find("cbShopCodes", true)[0].Text);
+            });
+        }
+
         [Fact]
         public void MenuClick_HostsItsScreenInPnlMain_AndASecondClickBringsTheSameOneForward()
         {

@@ -499,7 +499,7 @@ namespace PawnManagement.Tests
         }
 
         [Fact]
-        public void AutoBackUp_RefusesAMissingFolder_AndTheModeSavedIsReadBack()
+        public void AutoBackUp_RefusesAMissingFolder_AndAFirstSaveLeavesTheFirstBackupToTheNextStart()
         {
             var backup = Shown(new FormAutoBackUp());
             Find<ComboBox>(backup, "cbBackUpMode").SelectedItem = "DAILY";
@@ -509,7 +509,9 @@ namespace PawnManagement.Tests
                 Click(backup, "btnSave");
                 Assert.Equal("Select an existing backup folder", d.Messages.Single());
             }
-            string folder = System.IO.Path.GetTempPath();
+            // The program's folder, with its database, is also the backup folder.
+            string folder = FormMain.startUpPath = System.IO.Directory.CreateDirectory(file + ".folder").FullName + "/";
+            System.IO.File.Copy(file, folder + "PawnManagement.accdb");
             Set(backup, "tbxBackUpPath", folder);
             using (new Dialogs().Answer(DialogResult.OK))
                 Click(backup, "btnSave");
@@ -518,8 +520,17 @@ namespace PawnManagement.Tests
             var again = Shown(new FormAutoBackUp());
             Assert.Equal("DAILY", Find<ComboBox>(again, "cbBackUpMode").Text);
             Assert.Equal(folder, Find<Control>(again, "tbxBackUpPath").Text);
-            Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), Value("select LastBackUpDate from tblBackUp"));
             again.Close();
+            try
+            {
+                FormMainTests.Started(main => Assert.Equal("Database backUp Successfull", FormMainTests.Field<ToolStripStatusLabel>(main, "slblAutoBackUp").Text));
+                Assert.True(System.IO.File.Exists(folder + DateTime.Now.ToString("yyyy/M/d") + "/PawnManagement.accdb"));
+            }
+            finally
+            {
+                FormMain.startUpPath = "";
+                System.IO.Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

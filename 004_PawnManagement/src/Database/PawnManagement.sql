@@ -261,6 +261,8 @@ INSERT INTO tblArticlesSettings VALUES ('Articles', 'Articles', 'Articles', 'Art
 INSERT INTO tblprintsettings (BankPledgeToBeReleasedTodayPrompt, AutoFillAmount, MaintainOldestBillNumber) VALUES ('N', 'N', 'N');
 -- The one pledge bill format shipped (Reports/PledgeBill), the default for both copies.
 INSERT INTO tblpledgeprintSettings VALUES ('PledgeBill.rpt', 'Y', 'Y');
+-- The one redemption bill format shipped (Reports/RedemptionBill), the default.
+INSERT INTO tblredemptionprintSettings VALUES ('RedemptionBill.rpt', 'Y');
 INSERT INTO tblBackUp (BackUpPath, BackUpMode) VALUES ('', 'NEVER');
 INSERT INTO tblMonitor (inactivity) VALUES ('OFF');
 -- The pledge screen's three types, with no gram rates (value and amount are typed), purity 100 and
