@@ -80,7 +80,7 @@ namespace PawnManagement
             this.dgvPendingPledges = new System.Windows.Forms.DataGridView();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.label15 = new System.Windows.Forms.Label();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.UserControl();
             this.dgvArticles = new MelbeRen.DataGridViewEx();
             this.label16 = new System.Windows.Forms.Label();
             this.tbxweight = new System.Windows.Forms.TextBox();
@@ -651,6 +651,9 @@ namespace PawnManagement
             // 
             // panel2
             // 
+            // A container of its own: when the grid ends an edit, Mono gives the focus of the
+            // removed editing control to the first control of its container. In the form that is
+            // the shop box, whose Validating would fill the bill number again.
             this.panel2.Controls.Add(this.dgvArticles);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Margin = new System.Windows.Forms.Padding(0);
@@ -782,6 +785,9 @@ namespace PawnManagement
             this.tbxAmount.Location = new System.Drawing.Point(560, 372);
             this.tbxAmount.Name = "tbxAmount";
             this.tbxAmount.ReadOnly = true;
+            // "0", not empty: a scheme chosen with no amount (getInterest) sends the focus to the
+            // amount and on to the value, whose Enter fails on the empty net weight.
+            this.tbxAmount.Text = "0";
             this.tbxAmount.Size = new System.Drawing.Size(80, 20);
             this.tbxAmount.TabIndex = 17;
             this.tbxAmount.Enter += new System.EventHandler(this.tbxAmount_Enter);
@@ -1531,7 +1537,7 @@ namespace PawnManagement
         private System.Windows.Forms.DataGridView dgvPendingPledges;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.UserControl panel2;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label18;

@@ -167,19 +167,19 @@ namespace PawnManagement
         #region Checks on text
 
         /// <summary>
-        /// SINGLE series: one letter, then the number, e.g. "A1234".
+        /// SINGLE series: one letter, then a number above 0, e.g. "A1234".
         /// </summary>
         public static bool validateBillNumber(string strBillNumber)
         {
-            return Regex.IsMatch(strBillNumber, "^[A-Za-z][0-9]+$");
+            return Regex.IsMatch(strBillNumber, "^[A-Za-z]0*[1-9][0-9]*$");
         }
 
         /// <summary>
-        /// DOUBLE series: two letters, then the number, e.g. "AB1234".
+        /// DOUBLE series: two letters, then a number above 0, e.g. "AB1234".
         /// </summary>
         public static bool validateBillNumberDouble(string strBillNumber)
         {
-            return Regex.IsMatch(strBillNumber, "^[A-Za-z]{2}[0-9]+$");
+            return Regex.IsMatch(strBillNumber, "^[A-Za-z]{2}0*[1-9][0-9]*$");
         }
 
         public static bool stringContainALetter(string s)

@@ -72,6 +72,7 @@ namespace PawnManagement.Tests
             Assert.Equal("B100", PledgeClass.getPledgeBillNumber("S1", ref ch));
 
             Assert.True(PawnManagementClass.validateBillNumber("A123"));
+            Assert.False(PawnManagementClass.validateBillNumber("A0"));
             Assert.False(PawnManagementClass.validateBillNumber("AB123"));
             Assert.True(PawnManagementClass.validateBillNumberDouble("AB123"));
             Assert.False(PawnManagementClass.validateBillNumberDouble("A123"));

@@ -202,14 +202,13 @@ namespace PawnManagement.Tests
                 var bill = Field<TextBox>(f, "tbxBillNumber");
                 bill.Select();
                 Assert.Equal("2", bill.Text);
+                // Typed before the articles, which leave it as it is.
                 bill.Text = "1";
                 Assert.Equal(Color.Red, bill.ForeColor);
-                bill.Text = "7";
                 Field<MaskedTextBox>(f, "tbxBillDate").Text = DateTime.Today.AddDays(-3).ToString("dd/MM/yyyy");
                 Enter(f, "20000", newArticle: false);
                 Field<TextBox>(f, "tbxReleaseDate").Text = DateTime.Today.AddYears(1).ToString("dd/MM/yyyy");
 
-                bill.Text = "1";
                 var answers = new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.No);
                 Save(f, answers);
                 Assert.Equal("Bill Number Already Exists..!!! want to use next Number???", answers.Messages[1]);
@@ -252,11 +251,14 @@ namespace PawnManagement.Tests
                 Field<TextBox>(edit, "tbxCustomerName").Select();
                 Assert.Equal("30000", Field<TextBox>(edit, "tbxAmount").Text);
                 Assert.Equal("RING", Field<DataGridView>(edit, "dgvArticles").Rows[0].Cells["colArticles"].Value);
+                // An article's number is changed too, with no message on the way.
+                using (new Dialogs())
+                    Type(Field<DataGridView>(edit, "dgvArticles"), 0, "colNo", "3");
                 Field<TextBox>(edit, "tbxAmount").Text = "25000";
                 Save(edit, new Dialogs().Answer(DialogResult.Yes));
 
                 var pledge = Table("select * from tblPledge").Rows.Cast<DataRow>().Single();
-                Assert.Equal(new[] { "25000", "Twenty Five Thousand", "12", "CALL ON FRIDAY", "RING- 2" }, new[] { "Amount", "AmountInWords", "temp1", "Reminder", "Articles" }.Select(c => pledge[c].ToString()));
+                Assert.Equal(new[] { "25000", "Twenty Five Thousand", "12", "CALL ON FRIDAY", "RING- 3" }, new[] { "Amount", "AmountInWords", "temp1", "Reminder", "Articles" }.Select(c => pledge[c].ToString()));
                 Assert.Equal(DateTime.Today.AddMonths(6), pledge["ReleaseDate"]);
                 Assert.Equal("1", Value("select count(*) from tblPledgeArticles"));
                 var history = Table("select OldValues, NewValues from tblHistory where ActionPipe = 'PLEDGE EDIT'").Rows[0];
@@ -264,6 +266,7 @@ namespace PawnManagement.Tests
                 Assert.Contains("Amount = 30000", history[0].ToString());
                 Assert.Contains("Articles are \nRING   2\n", history[0].ToString());
                 Assert.Contains("Amount = 25000", history[1].ToString());
+                Assert.Equal("0", Value("select count(*) from tblExceptions"));
             });
         }
 
