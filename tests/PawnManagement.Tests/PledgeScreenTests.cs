@@ -242,9 +242,9 @@ namespace PawnManagement.Tests
                 Assert.True(IntSettingClass.return_True_If_IntSetting_Added_Successfully("MONTHLY", "YES", "NO", "ONE MONTH INTEREST FOR EVEN ONE EXTRA DAY", "NO", "0", "0", "YES", "{}", "N", ref error));
                 Run("update tblPledge set InterestScheme = 'MONTHLY'");
                 Run("insert into tblInterest (Type, FromAmount, ToAmount, Chit, Interest, SymbolToDisplay) values ('GOLD', 0, 100000, '0', '18', '')");
-                // It opens on the Default License's shop and at once checks the series' "A0".
+                // It opens on the Default License's shop, with the series' "A0" and no message.
                 FormPledgePledge edit;
-                using (new Dialogs().Answer(DialogResult.OK))
+                using (new Dialogs())
                     edit = Open(main, "pledgeEditToolStripMenuItem");
                 var bill = Field<TextBox>(edit, "tbxBillNumber");
                 bill.Select();
