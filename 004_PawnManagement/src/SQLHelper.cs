@@ -104,6 +104,34 @@ namespace PawnManagement
         }
 
         /// <summary>
+        /// Writes the rows added or edited in the table to strTable in one transaction, every column
+        /// of the table by name. An edited row is found by the key it had when it was read.
+        /// </summary>
+        public static string RunTransactionForChangedRows(DataTable dt, string strTable, string strKeyColumn, ref string strError)
+        {
+            List<string> lstColumns = new List<string>();
+            foreach (DataColumn c in dt.Columns)
+                lstColumns.Add(c.ColumnName);
+            List<string> lstQueries = new List<string>();
+            List<List<OleDbParameter>> lstParameters = new List<List<OleDbParameter>>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (dr.RowState != DataRowState.Added && dr.RowState != DataRowState.Modified)
+                    continue;
+                List<OleDbParameter> Params = lstColumns.ConvertAll(c => new OleDbParameter(c, dr[c]));
+                if (dr.RowState == DataRowState.Added)
+                    lstQueries.Add("insert into " + strTable + " (" + string.Join(", ", lstColumns) + ") values (" + string.Join(", ", lstColumns.ConvertAll(c => "@" + c)) + ")");
+                else
+                {
+                    lstQueries.Add("update " + strTable + " set " + string.Join(", ", lstColumns.ConvertAll(c => c + " = @" + c)) + " where " + strKeyColumn + " = @Old" + strKeyColumn);
+                    Params.Add(new OleDbParameter("Old" + strKeyColumn, dr[strKeyColumn, DataRowVersion.Original]));
+                }
+                lstParameters.Add(Params);
+            }
+            return RunTransaction(lstQueries, lstParameters, ref strError);
+        }
+
+        /// <summary>
         /// Runs the statements, paired with their parameter lists by position, in one transaction:
         /// either all of them are written or none. On failure the reason is returned as well.
         /// </summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 
 namespace PawnManagement
@@ -52,24 +51,7 @@ namespace PawnManagement
         /// </summary>
         public static string return_string_Save_ShopDetails(DataTable dtShopDetails, ref string strError)
         {
-            List<string> lstColumns = dtShopDetails.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
-            List<string> lstQueries = new List<string>();
-            List<List<OleDbParameter>> lstParameters = new List<List<OleDbParameter>>();
-            foreach (DataRow dr in dtShopDetails.Rows)
-            {
-                if (dr.RowState != DataRowState.Added && dr.RowState != DataRowState.Modified)
-                    continue;
-                List<OleDbParameter> Params = lstColumns.Select(c => new OleDbParameter(c, dr[c])).ToList();
-                if (dr.RowState == DataRowState.Added)
-                    lstQueries.Add("insert into tblShopDetails (" + string.Join(", ", lstColumns) + ") values (" + string.Join(", ", lstColumns.Select(c => "@" + c)) + ")");
-                else
-                {
-                    lstQueries.Add("update tblShopDetails set " + string.Join(", ", lstColumns.Select(c => c + " = @" + c)) + " where ShopCode = @OldShopCode");
-                    Params.Add(new OleDbParameter("OldShopCode", dr["ShopCode", DataRowVersion.Original]));
-                }
-                lstParameters.Add(Params);
-            }
-            return SQLHelper.RunTransaction(lstQueries, lstParameters, ref strError);
+            return SQLHelper.RunTransactionForChangedRows(dtShopDetails, "tblShopDetails", "ShopCode", ref strError);
         }
     }
 }

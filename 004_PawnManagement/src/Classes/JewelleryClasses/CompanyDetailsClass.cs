@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 
 namespace PawnManagement.Jewellery
 {
@@ -14,8 +13,7 @@ namespace PawnManagement.Jewellery
         /// </summary>
         public static List<string> getCompanyNames()
         {
-            string strError = "";
-            DataTable dt = SQLHelper.GetDataTable("select CompanyCode from tblCompanyDetails order by CompanyCode", ref strError);
+            DataTable dt = getCompanyDetails();
             List<string> lstCompanies = new List<string>();
             if (dt != null)
                 foreach (DataRow dr in dt.Rows)
@@ -38,23 +36,7 @@ namespace PawnManagement.Jewellery
         /// </summary>
         public static string return_string_Save_CompanyDetails(DataTable dtCompanyDetails, ref string strError)
         {
-            List<string> lstQueries = new List<string>();
-            List<List<OleDbParameter>> lstParameters = new List<List<OleDbParameter>>();
-            foreach (DataRow dr in dtCompanyDetails.Rows)
-            {
-                if (dr.RowState != DataRowState.Added && dr.RowState != DataRowState.Modified)
-                    continue;
-                List<OleDbParameter> Params = new List<OleDbParameter> { new OleDbParameter("CompanyCode", dr["CompanyCode"]) };
-                if (dr.RowState == DataRowState.Added)
-                    lstQueries.Add("insert into tblCompanyDetails (CompanyCode) values (@CompanyCode)");
-                else
-                {
-                    lstQueries.Add("update tblCompanyDetails set CompanyCode = @CompanyCode where CompanyCode = @OldCompanyCode");
-                    Params.Add(new OleDbParameter("OldCompanyCode", dr["CompanyCode", DataRowVersion.Original]));
-                }
-                lstParameters.Add(Params);
-            }
-            return SQLHelper.RunTransaction(lstQueries, lstParameters, ref strError);
+            return SQLHelper.RunTransactionForChangedRows(dtCompanyDetails, "tblCompanyDetails", "CompanyCode", ref strError);
         }
     }
 }
