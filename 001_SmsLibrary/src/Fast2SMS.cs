@@ -50,8 +50,16 @@ namespace SmsLibrary
                 {
                     var values = new NameValueCollection();
                     values.Add("authorization", sKey);
-                    values.Add("Content - Type", " application / json");
                     values.Add("route", "dlt");
+                    values.Add("sender_id", sSenderID);
+                    values.Add("message", strMessageId);
+                    var sbVariables = new StringBuilder();
+                    foreach (DataRow row in dtVariables.Rows)
+                        foreach (object item in row.ItemArray)
+                            sbVariables.Append(Convert.ToString(item)).Append("|");
+                    values.Add("variables_values", sbVariables.ToString());
+                    values.Add("flash", "0");
+                    values.Add("numbers", sDestNumber);
                     var response = client.UploadValues(strGatewayAddress + "custom?", "POST", values);
                     // The reply bytes are decoded as UTF-8 text.
                     strResult = System.Text.Encoding.UTF8.GetString(response);
