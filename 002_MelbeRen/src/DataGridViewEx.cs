@@ -62,7 +62,7 @@ namespace MelbeRen
                 {
                     this.Rows.Add();
                 }
-                base.CurrentCell = this.Rows[this.Rows.Count - 1].Cells[0];
+                base.CurrentCell = this.Rows[row + 1].Cells[0];
             }
             else
             {
