@@ -110,16 +110,18 @@ namespace PawnManagement.Classes
 				object[] oPara;
 				oPara = new object[2];
 				oPara[0] = connectionString;
-				oPara[1] = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=D:\\Customer Database\\sample shop\\2022 02 05\\PawnManagement.accdb;Jet OLEDB:Engine Type=5";
+				string tempFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mdb");
+				oPara[1] = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tempFile + ";Jet OLEDB:Engine Type=5";
 				oJetEngine.GetType().InvokeMember
 				("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, oJetEngine, oPara);
 				File.Delete(mdwfilename);
-				File.Move("C:\\tempdb.mdb", mdwfilename);
+				File.Move(tempFile, mdwfilename);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(oJetEngine);
 				oJetEngine = null;
 			}
 			catch (Exception)
 			{
+                throw;
             }
 		}
 	}
