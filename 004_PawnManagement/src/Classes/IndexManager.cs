@@ -306,7 +306,9 @@ namespace PawnManagement.Classes
             SetPrimaryKey(connectionString, tableName, columns);
 
             // === 3. Delete the old index - unless it was the PrimaryKey ===
-            if (!string.Equals(indexName, "PrimaryKey", StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(indexName, "PrimaryKey", StringComparison.OrdinalIgnoreCase)
+                && GetIndexesForTable(connectionString, tableName).Any(i =>
+                    string.Equals(i.IndexName, indexName, StringComparison.OrdinalIgnoreCase) && !i.IsPrimaryKey))
             {
                 DeleteIndex(connectionString, tableName, indexName);
             }
@@ -344,7 +346,10 @@ namespace PawnManagement.Classes
 
                 // Drop the old index
                 string dropIndex = $"DROP INDEX [{indexName}] ON [{tableName}]";
-                using (var cmd = new OleDbCommand(dropIndex, conn)) { cmd.ExecuteNonQuery(); }
+                if (!string.Equals(indexName, pkConstraint, StringComparison.OrdinalIgnoreCase))
+                {
+                    using (var cmd = new OleDbCommand(dropIndex, conn)) { cmd.ExecuteNonQuery(); }
+                }
 
                 // Add PK constraint with the index's name
                 string columnList = string.Join(", ", indexColumns.Select(c => $"[{c}]"));
