@@ -53,7 +53,7 @@ namespace PawnManagement.Classes.JewelleryClasses
 		public const string NewSale = "NEW SALE";
 		public const string OldPurchase = "OLD PURCHASE";
 		public const string Cgst = "CGST @ 1.5%";
-		public const string Sgst = "SGST @ 15%";
+		public const string Sgst = "SGST @ 1.5%";
 		public const string Igst = "IGST @ 3%";
 		public const string RoundOff = "ROUND-OFF";
 		public const string Upi = "UPI";
