@@ -221,8 +221,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
                     EditedBy = @EditedBy,
                     EditedOn = @EditedOn
                     where 
-                    CustomerCode = @CustomerCode,
-                    AccountNumber = @AccountNumber,
+                    AccountNumber = @AccountNumber
                 ");
 
 
