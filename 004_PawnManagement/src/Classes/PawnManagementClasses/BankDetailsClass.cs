@@ -221,8 +221,8 @@ namespace PawnManagement.Classes.PawnManagementClasses
                     EditedBy = @EditedBy,
                     EditedOn = @EditedOn
                     where 
-                    CustomerCode = @CustomerCode,
-                    AccountNumber = @AccountNumber,
+                    CustomerCode = @CustomerCode AND
+                    AccountNumber = @AccountNumber
                 ");
 
 
