@@ -87,8 +87,12 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 {
                     // The first month is not charged. Example: 3.5 months becomes 2.5, and 10000
                     // at 24 per cent a year gives 10000 * 2.5 * 24 / 1200 = 500. Below one month
-                    // the count goes negative.
+                    // the count stops at zero.
                     dNumberOfMonths = dNumberOfMonths - 1;
+                    if (dNumberOfMonths < 0)
+                    {
+                        dNumberOfMonths = 0;
+                    }
                     // This writes the ref parameter dInterest, which hides the static field of the
                     // same name. The rate is an annual percentage, so the divisor is 12 * 100.
                     dInterest = (dPRINCIPAL * dNumberOfMonths * dRateOfInterest) / (12 * 100);
@@ -97,9 +101,9 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 {
                     if (boolMinimumOneMONTHINTEREST)
                     {
-                        // The minimum applies only to a strictly fractional period. Zero months
-                        // stays zero, and 1.5 months stays 1.5.
-                        if (dNumberOfMonths > 0 && dNumberOfMonths < 1)
+                        // The minimum applies to any period below one month, zero included, and
+                        // 1.5 months stays 1.5.
+                        if (dNumberOfMonths < 1)
                         {
                             dNumberOfMonths = 1;
                         }
