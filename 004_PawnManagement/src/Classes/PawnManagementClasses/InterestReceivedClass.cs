@@ -192,7 +192,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
 
         /// <summary>
         /// Total of the active payments on one bill. A missing row, or a total whose text
-        /// StringClass.IsOnlyInteger rejects, returns 0.
+        /// does not parse as a number, returns 0.
         /// </summary>
         public static double getPaymentSum(string strShopcode, string BillNumber)
         {
@@ -206,8 +206,9 @@ namespace PawnManagement.Classes.PawnManagementClasses
             dt = SQLHelper.GetDataTable(strQuery, parameters, ref strConnection);
             if (dt != null && dt.Rows.Count > 0)
             {
-                if (dt.Rows[0]["AmountReceived"] != null && StringClass.IsOnlyInteger(dt.Rows[0]["AmountReceived"].ToString()))
-                    return Convert.ToDouble(dt.Rows[0]["AmountReceived"].ToString());
+                double dblAmountReceived;
+                if (dt.Rows[0]["AmountReceived"] != null && double.TryParse(dt.Rows[0]["AmountReceived"].ToString(), out dblAmountReceived))
+                    return dblAmountReceived;
                 else
                     return 0;
             }
