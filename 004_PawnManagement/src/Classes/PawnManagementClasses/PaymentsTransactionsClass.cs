@@ -479,17 +479,17 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 {
 
 
-                    // IsDigitsOnly decides whether a cell counts at all. A value it rejects, such
-                    // as one with a decimal point if the helper refuses those, is left out of both
-                    // the total and the balance without any warning. Example: rows of 500 Jamma
+                    // IsValidTwoDecimalNumber decides whether a cell counts at all. A value it
+                    // rejects is left out of both the total and the balance without any warning.
+                    // Example: rows of 500 Jamma
                     // and 200 Novae give running balances of 500 and then 300.
-                    if (dataRow["jamma"] != null && PawnManagementClass.IsDigitsOnly(dataRow["jamma"].ToString()))
+                    if (dataRow["jamma"] != null && StringClass.IsValidTwoDecimalNumber(dataRow["jamma"].ToString()))
                     {
                         TotalJamma = TotalJamma + double.Parse(dataRow["jamma"].ToString());
                         Balance = Balance + double.Parse(dataRow["jamma"].ToString());
                     }
 
-                    if (dataRow["novae"] != null && PawnManagementClass.IsDigitsOnly(dataRow["novae"].ToString()))
+                    if (dataRow["novae"] != null && StringClass.IsValidTwoDecimalNumber(dataRow["novae"].ToString()))
                     {
                         TotalNovae = TotalNovae + double.Parse(dataRow["novae"].ToString());
                         Balance = Balance - double.Parse(dataRow["novae"].ToString());
@@ -775,8 +775,8 @@ namespace PawnManagement.Classes.PawnManagementClasses
                     {
 
 
-                        // This sum uses decimal and a two-decimal check, whereas the customer
-                        // ledger uses double and a digits-only check. An opening balance that
+                        // This sum uses decimal, whereas the customer ledger uses double; both
+                        // use the two-decimal check. An opening balance that
                         // fails the check is left out of the balance without notice. Example:
                         // opening 1000, then 400 Novae, gives balances of 1000 and then 600, and a
                         // closing row of "JAMMA : " 600.
