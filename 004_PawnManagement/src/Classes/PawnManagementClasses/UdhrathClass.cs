@@ -116,16 +116,17 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 // 500 followed by Novae 200 gives balances of 500 and then 300.
                 foreach (DataRow inDataRow in dt_CartItems.Rows)
                 {
-                    // A value is added to the sums and the balance only when it passes
-                    // IsDigitsOnly. Any other value is skipped and leaves the running total
+                    // A value is added to the sums and the balance only when it parses as a
+                    // number. Any other value is skipped and leaves the running total
                     // unchanged.
-                    if (inDataRow["jamma"] != null && PawnManagementClass.IsDigitsOnly(inDataRow["jamma"].ToString()))
+                    double dblParsedAmount;
+                    if (inDataRow["jamma"] != null && double.TryParse(inDataRow["jamma"].ToString(), out dblParsedAmount))
                     {
                         sumJammaAmount = sumJammaAmount + double.Parse(inDataRow["jamma"].ToString());
                         Balance = Balance + double.Parse(inDataRow["jamma"].ToString());
                     }
 
-                    if (inDataRow["novae"] != null && PawnManagementClass.IsDigitsOnly(inDataRow["novae"].ToString()))
+                    if (inDataRow["novae"] != null && double.TryParse(inDataRow["novae"].ToString(), out dblParsedAmount))
                     {
                         sumNovaeAmount = sumNovaeAmount + double.Parse(inDataRow["novae"].ToString());
                         Balance = Balance - double.Parse(inDataRow["novae"].ToString());
@@ -250,7 +251,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
         public static DataTable return_DataTable_get_JammaUdhrathList_ForThis_CustomerCode(string strCustomerCode)
         {
             string strErrorReport = "";
-            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
+            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName as CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
 
             List<OleDbParameter> arrParameters = new List<OleDbParameter>();
             arrParameters.Add(new OleDbParameter("CustomerCode", strCustomerCode));
@@ -262,7 +263,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
         public static DataTable return_DataTable_get_NovaeUdhrathList_ForThis_CustomerCode(string strCustomerCode)
         {
             string strErrorReport = "";
-            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
+            string strSelect = "select  t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName as CustomerName,t1.Description,t1.Amount from tblUdhrath  t1 left join tblCustomers t2  on  t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
 
             List<OleDbParameter> arrParameters = new List<OleDbParameter>();
             arrParameters.Add(new OleDbParameter("CustomerCode", strCustomerCode));
