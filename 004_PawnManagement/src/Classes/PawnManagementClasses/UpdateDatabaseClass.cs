@@ -118,6 +118,12 @@ namespace PawnManagement.Classes.PawnManagementClasses
                 return "Double";
             else if (str.Equals("System.String"))
                 return "Text(255)";
+            else if (str.Equals("System.Boolean"))
+                return "Bit";
+            else if (str.Equals("System.Decimal"))
+                return "Currency";
+            else if (str.Equals("System.Byte"))
+                return "Byte";
             else
                 return "";
         }
