@@ -675,7 +675,7 @@ namespace PawnManagement
 
             // With no stored cash-book date, today is shown.
             if (strRokadDate == "")
-                strRokadDate = System.DateTime.Now.ToString("dd/MM/yyyy");
+                strRokadDate = System.DateTime.Now.ToString();
             // Re-parsing puts the stored date into dd/MM/yyyy form. A stored value that cannot be
             // parsed throws here and stops the rest of start-up.
             strRokadDate = System.DateTime.Parse(strRokadDate).ToString("dd/MM/yyyy");
