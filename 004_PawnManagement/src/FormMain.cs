@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Media;
@@ -577,14 +578,13 @@ namespace PawnManagement
                     DateTime dt1;
                     // The rokad date is normalised to dd/MM/yyyy text. When no rokad date is
                     // stored, today is used. DateTime.Parse reads the stored text with the current
-                    // culture, so a stored format that culture does not read throws here.
-                    if (systemdate == "") { dt1 = System.DateTime.Now; systemdate = dt1.ToString("dd/MM/yyyy"); } else { dt1 = DateTime.Parse(systemdate); systemdate = dt1.ToString("dd/MM/yyyy"); }
+                    // culture, the culture getRokadDate writes it in.
+                    if (systemdate == "") { dt1 = System.DateTime.Now; systemdate = dt1.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); } else { dt1 = DateTime.Parse(systemdate); systemdate = dt1.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture); }
                     if (message == "DAILY")
                     {
-                        // Re-parsing the dd/MM/yyyy text also relies on the current culture
-                        // reading day-first. Under a month-first culture, 05/03 becomes 3 May
-                        // instead of 5 March, or fails outright for a day above 12.
-                        dt1 = DateTime.Parse(systemdate);
+                        // Re-parsing the dd/MM/yyyy text uses that exact format, so 05/03 is
+                        // read as 5 March whatever the current culture.
+                        dt1 = DateTime.ParseExact(systemdate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         // Daily purge cut-off is the day before the rokad date. Because the
                         // deletes use <=, that day and everything earlier are removed.
                         dt1 = dt1.AddDays(-1);
@@ -593,7 +593,7 @@ namespace PawnManagement
                     }
                     if (message == "WEEKLY")
                     {
-                        dt1 = DateTime.Parse(systemdate);
+                        dt1 = DateTime.ParseExact(systemdate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         // Weekly purge cut-off is 8 days back, so with a rokad date of 20/03 the
                         // cut-off is 12/03 and everything on or before 12/03 goes.
                         dt1 = dt1.AddDays(-8);
@@ -601,7 +601,7 @@ namespace PawnManagement
                     }
                     if (message == "MONTHLY")
                     {
-                        dt1 = DateTime.Parse(systemdate);
+                        dt1 = DateTime.ParseExact(systemdate, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         // Monthly purge keeps 35 days. With a rokad date of 10/04 the cut-off is
                         // 06/03.
                         dt1 = dt1.AddDays(-35);
