@@ -420,13 +420,11 @@ namespace PawnManagement
 
             if (strRokadDate == "")
             {
-                strRokadDate = DateTime.Now.ToString("dd/MM/yyyy");
+                strRokadDate = DateTime.Now.ToString();
             }
 
-            // The stored date is re-parsed with the current culture and rewritten as dd/MM/yyyy.
-            // Both the stored value and today's dd/MM/yyyy string must be readable by
-            // DateTime.Parse under that culture. For example, "25/03/2024" parses only where the
-            // day comes first.
+            // The stored date is re-parsed with the current culture, the culture both it and
+            // today's text are written in, and rewritten as dd/MM/yyyy.
             strRokadDate = DateTime.Parse(strRokadDate).ToString("dd/MM/yyyy");
             // The date is fixed at creation. If a FormCashBook is already embedded, it is brought
             // forward with the date it was opened with.
@@ -461,7 +459,7 @@ namespace PawnManagement
             if (PawnManagementClass.getRokadDate() != "")
                 strRokadDate = PawnManagementClass.getRokadDate();
             else
-                strRokadDate = DateTime.Now.ToString("dd/MM/yyyy");
+                strRokadDate = DateTime.Now.ToString();
 
             dtpRoakdDate = DateTime.Parse(strRokadDate.ToString());
 
