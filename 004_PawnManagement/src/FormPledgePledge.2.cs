@@ -591,9 +591,10 @@ namespace PawnManagement
             }
             catch (Exception ex)
             {
-                // Errors here are only logged to the exception table. The user is not told that
-                // the save did not go through.
+                // Errors here are logged to the exception table, and the user is told that the
+                // save did not go through.
                 PawnManagementClass.InsertIntoException("form pledge.finishedEntry()", ex.Message + ex.StackTrace, FormMain.username, DateTime.Now.ToString());
+                MessageBox.Show("Pledge was not saved: " + ex.Message, "Save failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -808,7 +809,7 @@ namespace PawnManagement
 
         /// <summary>
         /// Value and loan amount are worked out only on new pledges. On edit the values already
-        /// stored are kept. When the type has no gram rate, both are set to 0.
+        /// stored are kept. On a new pledge whose type has no gram rate, both are set to 0.
         /// </summary>
         private void getValueandAmount()
         {
@@ -831,7 +832,7 @@ namespace PawnManagement
                         tbxAmount.Text = "0";
                 }
             }
-            else
+            else if (formType != "PLEDGE EDIT")
             {
                 tbxValue.Text = "0";
                 tbxAmount.Text = "0";
