@@ -463,9 +463,12 @@ namespace PawnManagement
                     using (FileStream stream = new FileStream(FormMain.startUpPath + @"Photos\" + customerCode + ".png", FileMode.Open, FileAccess.Read))
                     {
                         // Image.FromStream keeps reading from its stream, and the stream is closed
-                        // when the using block ends, so later drawing or saving of this image can
-                        // fail.
-                        pictureBox2.Image = Image.FromStream(stream);
+                        // when the using block ends, so the picture is copied into a new bitmap
+                        // that does not depend on the stream.
+                        using (Image loadedImage = Image.FromStream(stream))
+                        {
+                            pictureBox2.Image = new Bitmap(loadedImage);
+                        }
                         stream.Dispose();
                     }
                 }
