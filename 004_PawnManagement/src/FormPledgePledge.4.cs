@@ -439,7 +439,7 @@ namespace PawnManagement
                 // The value must stay above the loaned amount. When it does not, the amount is
                 // shown in red and the value is either raised automatically or focus goes back to
                 // the amount field.
-                if ((double.Parse(tbxValue.Text) <= double.Parse(tbxAmount.Text)))
+                if ((double.Parse(tbxValue.Text.Trim() == "" ? "0" : tbxValue.Text) <= double.Parse(tbxAmount.Text)))
                 {
                    
                     TextBox textboxbackcolor = sender as TextBox;
@@ -455,7 +455,7 @@ namespace PawnManagement
                 // This is checked again after any auto-adjust, so the color turns blue once the
                 // value exceeds the amount. If rounding still leaves the value at or below the
                 // amount, the field stays red.
-                if (double.Parse(tbxValue.Text) > double.Parse(tbxAmount.Text))
+                if (double.Parse(tbxValue.Text.Trim() == "" ? "0" : tbxValue.Text) > double.Parse(tbxAmount.Text))
                 {
                     TextBox textboxbackcolor = sender as TextBox;
                     textboxbackcolor.BackColor = Color.White;
