@@ -291,6 +291,27 @@ namespace PawnManagement
                         ((TextBox)e.Control).Validating += new CancelEventHandler(colPureWeight_Validating);
                     }
                 }
+                else if (new[] { "colPurity", "colGrossWeight", "colDeduction", "colNetWeight", "colPureWeight" }.Contains(dgvArticles.CurrentCell.OwningColumn.Name))
+                {
+                    ((TextBox)e.Control).Enter -= new EventHandler(colArticles_Enter);
+                    ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(colGrossWeight_KeyPress);
+                    ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(no_KeyPress);
+                    ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(colPurity_KeyPress);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colNetWeightPureWEight_Validating);
+                    ((TextBox)e.Control).KeyDown -= new KeyEventHandler(dgvTextBox_KeyDown);
+                    ((TextBox)e.Control).Enter -= new EventHandler(no_Enter);
+                    ((TextBox)e.Control).GotFocus -= new EventHandler(colNetWeight_Enter);
+                    ((TextBox)e.Control).GotFocus -= new EventHandler(colPuresWeight_Enter);
+                    ((TextBox)e.Control).KeyPress -= new KeyPressEventHandler(colNetWeight_KeyPress);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colDeduction_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colGrossWeight_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colPurity_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colPureWeight_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colArticles_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colNo_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colArticlesDetails_Validating);
+                    ((TextBox)e.Control).Validating -= new CancelEventHandler(colHiddenREmarks_Validating);
+                }
             }
         }
     }
