@@ -153,7 +153,10 @@ namespace PawnManagement
             {
                 using (FileStream strem_4 = new FileStream(FormMain.startUpPath + "Photos\\Jewels\\" + tbxBillNumber.Text + " " + cbShopCodes.Text + ".png", FileMode.Open, FileAccess.Read))
                 {
-                    pbJewelPhoto.Image = System.Drawing.Image.FromStream(strem_4);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(strem_4))
+                    {
+                        pbJewelPhoto.Image = new Bitmap(img);
+                    }
                     strem_4.Dispose();
                 }
             }
@@ -564,13 +567,13 @@ namespace PawnManagement
 
             // The report name is saved so it can be remembered as the last one used. The file is
             // overwritten each time.
-            File.WriteAllText(@"Reports\\CustomerReports\\All\\LastUsed.txt", (sender as ToolStripMenuItem).Text);
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Reports\CustomerReports\All\LastUsed.txt"), (sender as ToolStripMenuItem).Text);
         }
         private void t_Click(object sender, EventArgs e)
         {
             printNotice((sender as ToolStripMenuItem).Text);
             // Records the last notice printed, overwriting any earlier entry.
-            File.WriteAllText(@"Reports\Notice\LastUsed.txt", (sender as ToolStripMenuItem).Text);
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Reports\Notice\LastUsed.txt"), (sender as ToolStripMenuItem).Text);
         }
 
 		private void changeInterestToolStripMenuItem_Click(object sender, EventArgs e)

@@ -514,8 +514,8 @@ namespace PawnManagement
         /// </summary>
         private void getReportTypesNotice()
         {
-            string[] fileNames = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\Reports\\Notice\\", "*.rpt");
-            string[] lastUsedReport = File.ReadAllLines(Directory.GetCurrentDirectory() + "\\Reports\\Notice\\LastUsed.txt");
+            string[] fileNames = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports\\Notice\\"), "*.rpt");
+            string[] lastUsedReport = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports\\Notice\\LastUsed.txt"));
             foreach (var v in fileNames)
             {
                 printNoticeToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem(v));
@@ -674,8 +674,8 @@ namespace PawnManagement
         /// </summary>
         private void getReportTypesCustomerReports()
         {
-            string[] fileNames = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\Reports\\CustomerReports\\All\\", "*.rpt");
-            string[] lastUsedReport = File.ReadAllLines(Directory.GetCurrentDirectory() + "\\Reports\\CustomerReports\\All\\LastUsed.txt");
+            string[] fileNames = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports\\CustomerReports\\All\\"), "*.rpt");
+            string[] lastUsedReport = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports\\CustomerReports\\All\\LastUsed.txt"));
             foreach (var v in fileNames)
             {
                 printCustomerDetailsToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem(v));
