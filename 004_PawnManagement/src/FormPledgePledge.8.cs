@@ -152,9 +152,12 @@ listQueries.Add("insert into tblPledge(ShopCode,BillNumber,BillDate,CustomerCode
             }
             catch (Exception ex)
             {
-                // A failure while reading a grid row is logged, and save continues. Rows queued
-                // before the failing row stay in listQueries, and the bill insert still runs.
+                // A failure while reading a grid row is logged, the user is told, and nothing is
+                // saved, so the entered data stays on the form.
                 PawnManagementClass.InsertIntoException("form pledge.savePledgeArticle",ex.Message+ex.StackTrace, FormMain.username, DateTime.Now.ToString());
+                MessageBox.Show("Article details are incomplete or not numeric. Check purity, weights and count. Bill not saved.", "Pledge Articles", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cbShopCodes.Select();
+                return;
             }
             // Vouchers are queued only for "NEW PLEDGE" and "OLD PLEDGE". Any other formType saves
             // the bill and articles with no cash-book entries.
