@@ -12,7 +12,7 @@ namespace PawnManagement
         {
             int x = dgvArticles.CurrentCell.RowIndex;
 
-            if (x > 0)
+            if (x >= 0)
             {
                 DataGridViewRow rowToDelete = dgvArticles.CurrentRow;
                 dgvArticles.Rows.Remove(rowToDelete);
@@ -80,6 +80,7 @@ namespace PawnManagement
             catch (Exception ex)
             {
                 PawnManagementClass.InsertIntoException("form pledge.button2_click", ex.Message + ex.StackTrace, FormMain.username, DateTime.Now.ToString());
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -223,7 +224,7 @@ namespace PawnManagement
         private void dgvCustomerPledgeDetails_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             dgvCustomerPledgeDetails.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            if (dgvCustomerPledgeDetails.Rows.Count > 0)
+            if (dgvCustomerPledgeDetails.Rows.Count > 0 && e.ColumnIndex > -1)
             {
                 if (dgvCustomerPledgeDetails.Columns[e.ColumnIndex].Name ==  "BillNumber")
                 {
