@@ -214,6 +214,8 @@ namespace PawnManagement.Forms
                 }
                 catch (Exception ex)
                 {
+                    dr["Status"] = "FAILED";
+                    dr["Remarks"] = "NOT ALTERED";
                     FormDisplayException FDE = new FormDisplayException(ex);
                     FDE.Show();
                 }
