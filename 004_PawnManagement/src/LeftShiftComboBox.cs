@@ -14,6 +14,7 @@ public class LeftShiftComboBox : System.Windows.Forms.ComboBox
         public int cbSize;
         public RECT rcItem;
         public RECT rcButton;
+        public int stateButton;
         public IntPtr hwndCombo;
         public IntPtr hwndItem;
         public IntPtr hwndList;
