@@ -106,6 +106,7 @@ namespace PawnManagement.Testing
         {
             // Only main-report sections are walked, so objects inside subreports are never
             // exported even though the tree lists them.
+            if (reportDoc == null) { MessageBox.Show("Load a report first."); return; }
             List<ReportObjectConfig> configs = ExtractConfigs(reportDoc);
             SaveAsJson(configs, "reportConfig.json");
             MessageBox.Show("Exported to reportConfig.json");
@@ -113,6 +114,7 @@ namespace PawnManagement.Testing
 
         private void btnExportXml_Click(object sender, EventArgs e)
         {
+            if (reportDoc == null) { MessageBox.Show("Load a report first."); return; }
             List<ReportObjectConfig> configs = ExtractConfigs(reportDoc);
             SaveAsXml(configs, "reportConfig.xml");
             MessageBox.Show("Exported to reportConfig.xml");
@@ -125,6 +127,7 @@ namespace PawnManagement.Testing
         {
             // The file name is relative, so it resolves against the process's current directory,
             // the same place the export buttons write to.
+            if (!File.Exists("reportConfig.json")) { MessageBox.Show("reportConfig.json not found."); return; }
             var configs = LoadFromJson("reportConfig.json");
             ApplyConfigs(reportDoc, configs);
             MessageBox.Show("Applied JSON config to report.");
@@ -132,6 +135,7 @@ namespace PawnManagement.Testing
 
         private void btnImportXml_Click(object sender, EventArgs e)
         {
+            if (!File.Exists("reportConfig.xml")) { MessageBox.Show("reportConfig.xml not found."); return; }
             var configs = LoadFromXml("reportConfig.xml");
             ApplyConfigs(reportDoc, configs);
             MessageBox.Show("Applied XML config to report.");
