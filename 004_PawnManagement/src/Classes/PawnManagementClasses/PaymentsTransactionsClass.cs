@@ -920,13 +920,11 @@ namespace PawnManagement.Classes.PawnManagementClasses
              string strErrorMessage = "";
             string strTaskCode = "";
 
-            // This query joins on t2.CustomerCode and reads CustomerName, whereas the other
-            // customer queries join on t2.CId and read CName.
             string strQuery = "select " +
-                " t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Remarks,t1.Amount from tblPaymentsTransactions " +
+                " t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName as CustomerName,t1.Remarks,t1.Amount from tblPaymentsTransactions " +
                 " t1 left join tblCustomers t2 " +
                 " on " +
-                " t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
+                " t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'JAMMA'";
 
             List<System.Data.OleDb.OleDbParameter> lstSqlParameter = new List<System.Data.OleDb.OleDbParameter>();
 
@@ -950,10 +948,10 @@ namespace PawnManagement.Classes.PawnManagementClasses
             string strTaskCode = "";
 
             string strQuery = "select " +
-                " t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CustomerName,t1.Remarks,t1.Amount from tblPaymentsTransactions " +
+                " t1.VoucherDate,t1.VoucherNumber,t1.CustomerCode,t2.CName as CustomerName,t1.Remarks,t1.Amount from tblPaymentsTransactions " +
                 " t1 left join tblCustomers t2 " +
                 " on " +
-                " t1.CustomerCode = t2.CustomerCode where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
+                " t1.CustomerCode = t2.CId where t1.CustomerCode = @CustomerCode AND t1.JammaOrNovae = 'NOVAE'";
 
             List<System.Data.OleDb.OleDbParameter> lstSqlParameter = new List<System.Data.OleDb.OleDbParameter>();
 
