@@ -705,7 +705,10 @@ namespace PawnManagement
             {
                 using (FileStream stream = new FileStream(FormMain.startUpPath + @"Photos\noPhoto.png", FileMode.Open, FileAccess.Read))
                 {
-                    pictureBox2.Image = Image.FromStream(stream);
+                    using (Image loadedImage = Image.FromStream(stream))
+                    {
+                        pictureBox2.Image = new Bitmap(loadedImage);
+                    }
                     stream.Dispose();
                 }
             }

@@ -109,7 +109,10 @@ namespace PawnManagement.Forms
                 {
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\" + customerCode + ".png", FileMode.Open, FileAccess.Read))
                     {
-                        this.picProfilePhoto.Image = Image.FromStream((Stream)fileStream);
+                        using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                        {
+                            this.picProfilePhoto.Image = new Bitmap(loadedImage);
+                        }
                         fileStream.Dispose();
                     }
                 }
@@ -119,7 +122,10 @@ namespace PawnManagement.Forms
                         return;
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\noPhoto.png", FileMode.Open, FileAccess.Read))
                     {
-                        this.picProfilePhoto.Image = Image.FromStream((Stream)fileStream);
+                        using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                        {
+                            this.picProfilePhoto.Image = new Bitmap(loadedImage);
+                        }
                         fileStream.Dispose();
                     }
                 }
@@ -181,14 +187,20 @@ namespace PawnManagement.Forms
                 if (File.Exists(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim().ToString() + ".png"))
                 {
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim().ToString() + ".png", FileMode.Open, FileAccess.Read))
-                        this.picProfilePhoto.Image = Image.FromStream((Stream)fileStream);
+                    using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                    {
+                        this.picProfilePhoto.Image = new Bitmap(loadedImage);
+                    }
                 }
                 else
                 {
                     if (!File.Exists(FormMain.startUpPath + "Photos\\noPhoto.png"))
                         return;
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\noPhoto.png", FileMode.Open, FileAccess.Read))
-                        this.picProfilePhoto.Image = Image.FromStream((Stream)fileStream);
+                    using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                    {
+                        this.picProfilePhoto.Image = new Bitmap(loadedImage);
+                    }
                 }
             }
             catch (Exception ex)
