@@ -279,6 +279,8 @@ namespace PawnManagement.Tests
             Assert.Equal("JAMMA : ", ledger.Rows[3]["Description"]);
             Assert.Equal(300.0, Convert.ToDouble(UdhrathClass.return_DataTable_get_JammaTotal().Rows.Cast<DataRow>().Single()["Total"]));
             Assert.Equal("3", UdhrathClass.return_string_get_Max_of_VoucherNumber());
+            Assert.Equal("Done", UdhrathClass.addUdhrathMaster("3", "C2", "Paid", "NOVAE", 100.25, "07/03/2024", DateTime.Now, "admin", DateTime.Now, "admin"));
+            Assert.Equal(-100.25, (double)UdhrathClass.return_DataTable_get_UdhrathList_ForThis_CustomerCode("C2").Rows[0]["Balance"]);
         }
 
         [Fact]

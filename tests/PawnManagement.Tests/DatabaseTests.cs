@@ -118,6 +118,8 @@ namespace PawnManagement.Tests
             Assert.Equal(3, released.Rows.Count);
             Assert.Equal(new DateTime(2024, 3, 15), released.Rows[0]["RedemptionDate"]);
             Assert.Equal(0, InterestReceivedClass.return_DataTable_getPartPaymentsReleasedBetween("S1", "16/03/2024", "31/03/2024", "").Rows.Count);
+            Run("insert into tblInterestReceived (ShopCode, BillNumber, BillDate, Amount, Active) values ('S1', '101', '03/04/2024', 49.5, '1')");
+            Assert.Equal(899.5, InterestReceivedClass.getPaymentSum("S1", "101"));
         }
 
         [Fact]

@@ -165,6 +165,22 @@ namespace PawnManagement.Tests
             });
         }
 
+        // The pending pledges' interest, without part payments: 10000 at 24 a year, redeemed 10
+        // days after the pledge, and on the day itself.
+        [Fact]
+        public void InterestCalculation_AWaivedFirstMonthChargesNothingBelowAMonth_AndTheOneMonthMinimumCoversTheSameDay()
+        {
+            Func<DateTime, bool, bool, double> interest = (redeemed, minimumOneMonth, reduceFirstMonth) =>
+            {
+                double balanceAmount = 0, balanceInterest = 0, amount = 0, charged = 0, less = 0;
+                string result = "";
+                return (double)InterestCalculationClass.return_DataTable_Calculate_Interest("S1", "1", new DateTime(2024, 3, 1), redeemed, 10000, "SIMPLE", 24, minimumOneMonth, reduceFirstMonth,
+                    "15 DAYS INTEREST FOR EVEN ONE EXTRA DAY", false, 12, 12, false, "", ref balanceAmount, ref balanceInterest, ref amount, ref charged, ref less, ref result).Rows[0]["Interest"];
+            };
+            Assert.Equal(0, interest(new DateTime(2024, 3, 11), false, true));
+            Assert.Equal(200, interest(new DateTime(2024, 3, 1), true, false));
+        }
+
         // Save's checks: each leaves the tables as they were.
         [Fact]
         public void Save_WritesNothing_WithoutALicence_ACustomer_NetWithinGross_OrAReleaseAfterTheBill()
@@ -185,6 +201,10 @@ namespace PawnManagement.Tests
                     Save(f, new Dialogs());
                     Field<TextBox>(f, box).Text = good;
                 }
+                Field<DataGridView>(f, "dgvArticles").Rows[0].Cells["colNo"].Value = "TWO";
+                answers = new Dialogs().Answer(DialogResult.Yes).Answer(DialogResult.OK);
+                Save(f, answers);
+                Assert.StartsWith("Article details are incomplete", answers.Messages.Last());
                 Assert.Equal("0", Value("select count(*) from tblPledge"));
                 Assert.Equal("0", Value("select count(*) from tblPledgeArticles"));
             });
