@@ -5,7 +5,7 @@ namespace PawnManagement.Classes.PawnManagementClasses
 {
     /// <summary>
     /// Undoing a redemption. FormMain.UndoRedemption holds the steps, so this file builds with
-    /// FormMain.4.cs.
+    /// FormMain.PrintAndMaintenanceMenus.cs.
     /// </summary>
     class RedemptionClass
     {
