@@ -1,7 +1,7 @@
 namespace PawnManagement.Testing
 {
     /// <summary>
-    /// One text or field object of a report as Form1 saves and loads it, as JSON or XML.
+    /// One text or field object of a report as FormReportObjectConfig saves and loads it, as JSON or XML.
     /// </summary>
     public class ReportObjectConfig
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace PawnManagement.Testing
 {
-    partial class Form1
+    partial class FormReportObjectConfig
     {
         private System.ComponentModel.IContainer components = null;
         private TreeView treeView1;
@@ -139,12 +139,12 @@ namespace PawnManagement.Testing
             this.panelButtons.TabIndex = 1;
 
             // 
-            // Form1
+            // FormReportObjectConfig
             // 
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.panelButtons);
-            this.Name = "Form1";
+            this.Name = "FormReportObjectConfig";
             this.Text = "Crystal Report Explorer with Config Save/Load";
             WindowState = FormWindowState.Maximized;
 

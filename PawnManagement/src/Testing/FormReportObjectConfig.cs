@@ -10,11 +10,11 @@ using Newtonsoft.Json;
 
 namespace PawnManagement.Testing
 {
-    public partial class Form1 : Form
+    public partial class FormReportObjectConfig : Form
     {
         private ReportDocument reportDoc;
 
-        public Form1()
+        public FormReportObjectConfig()
         {
             InitializeComponent();
         }
