@@ -417,7 +417,7 @@ namespace PawnManagement
             // it, returning focus to the old bill number, when shown.
             if (dgvPendingPledges.Visible == false)
             {
-                getPendingPledge(tbxCustomerCode.Text.Trim().ToString());
+                getPendingPledge(tbxCustomerCode.Text.Trim());
             }
             else
             {

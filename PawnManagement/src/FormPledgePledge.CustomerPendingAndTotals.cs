@@ -807,7 +807,7 @@ namespace PawnManagement
             }
 
             // For example, amount 10000 with interest 110 gives pay 9890.
-            tbxPay.Text = (amount - Double.Parse(tbxTotalInterest.Text.Trim().ToString())).ToString();
+            tbxPay.Text = (amount - Double.Parse(tbxTotalInterest.Text.Trim())).ToString();
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace PawnManagement
 
         private void pictureBox2_DoubleClick(object sender, EventArgs e)
         {
-            Formphoto b = new Formphoto(FormMain.startUpPath +  "photos\\" + tbxCustomerCode.Text.Trim().ToString() + ".png");
+            Formphoto b = new Formphoto(FormMain.startUpPath +  "photos\\" + tbxCustomerCode.Text.Trim() + ".png");
             b.ShowDialog();
         }
 

@@ -417,7 +417,7 @@ namespace PawnManagement
             if (e.KeyCode == Keys.Down)
             {
                 // Down lists the customer's open pledges for renewal.
-                this.getPendingPledge(this.tbxCustomerCode.Text.Trim().ToString());
+                this.getPendingPledge(this.tbxCustomerCode.Text.Trim());
             }
         }
 
@@ -716,16 +716,16 @@ namespace PawnManagement
             // by the computed figure, so pay never goes to zero or below from this path.
             if (double.Parse(this.tbxTotalInterest.Text) >= double.Parse(this.tbxAmount.Text))
             {
-                this.tbxTotalInterest.Text = Math.Round((double.Parse(this.tbxAmount.Text.Trim().ToString()) * interestRate / 1200) + double.Parse(this.tbxChit.Text.Trim().ToString()), 0).ToString();
+                this.tbxTotalInterest.Text = Math.Round((double.Parse(this.tbxAmount.Text.Trim()) * interestRate / 1200) + double.Parse(this.tbxChit.Text.Trim()), 0).ToString();
                 this.tbxTotalInterest.Select(0, this.tbxTotalInterest.TextLength);
             }
 
             // Pay is amount minus total interest. For example, 10000 - 250 gives 9750.
-            this.tbxPay.Text = (double.Parse(this.tbxAmount.Text.Trim().ToString()) - double.Parse(this.tbxTotalInterest.Text.Trim().ToString())).ToString();
+            this.tbxPay.Text = (double.Parse(this.tbxAmount.Text.Trim()) - double.Parse(this.tbxTotalInterest.Text.Trim())).ToString();
 
             // This is the gap between the entered and the computed interest. A gap of more than 10
             // either way turns the text red as a warning, but the value is kept.
-            var i = double.Parse(this.tbxTotalInterest.Text) - double.Parse(((double.Parse(this.tbxAmount.Text.Trim().ToString()) * interestRate / 1200) + double.Parse(this.tbxChit.Text.Trim().ToString())).ToString());
+            var i = double.Parse(this.tbxTotalInterest.Text) - double.Parse(((double.Parse(this.tbxAmount.Text.Trim()) * interestRate / 1200) + double.Parse(this.tbxChit.Text.Trim())).ToString());
 
             if (i < -10 | i > 10) this.tbxTotalInterest.ForeColor = Color.Red; else this.tbxTotalInterest.ForeColor = Color.Black;
         }
@@ -734,7 +734,7 @@ namespace PawnManagement
         {
             // The same ±10 check is repeated on leaving. Unlike the TextChanged path, an empty
             // rate here makes double.Parse throw.
-            var i = double.Parse(this.tbxTotalInterest.Text) - double.Parse(((double.Parse(this.tbxAmount.Text.Trim().ToString()) * double.Parse(this.tbxInteresRate.Text.Trim().ToString()) / 1200) + double.Parse(this.tbxChit.Text.Trim().ToString())).ToString());
+            var i = double.Parse(this.tbxTotalInterest.Text) - double.Parse(((double.Parse(this.tbxAmount.Text.Trim()) * double.Parse(this.tbxInteresRate.Text.Trim()) / 1200) + double.Parse(this.tbxChit.Text.Trim())).ToString());
             if (i < -10 | i > 10)
             {
                 this.tbxTotalInterest.ForeColor = Color.Red;

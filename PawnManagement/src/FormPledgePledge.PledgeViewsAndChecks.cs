@@ -626,7 +626,7 @@ namespace PawnManagement
             // The first 4 characters of the bill number, or a shorter number whole, are used as a
             // LIKE prefix. For example, "AB/1234" becomes "AB/1%".
             sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(4, BillNumber.Length)) + "%"));
-            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
+            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim()));
 
             DataTable dt = new DataTable();
             dt = SQLHelper.GetDataTable(strQry, sqlParameters, ref strErrorMessage);
@@ -656,7 +656,7 @@ namespace PawnManagement
             // This uses a 5-character prefix, one more than getPreviousBill, so "AB/1234" becomes
             // "AB/12%" and the match is narrower.
             sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(5, BillNumber.Length)) + "%"));
-            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
+            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim()));
 
             DataTable dt = new DataTable();
             dt = SQLHelper.GetDataTable(strQry, sqlParameters, ref strErrorMessage);
@@ -682,7 +682,7 @@ namespace PawnManagement
             strQry = "select BillDate from tblPledge where BillNumber  like @BillNumber  and ShopCode = @ShopCode order by BillNumber desc";
             List<OleDbParameter> sqlParameters = new List<OleDbParameter>();
             sqlParameters.Add(new OleDbParameter("BillNumber", BillNumber.Substring(0, Math.Min(5, BillNumber.Length)) + "%"));
-            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
+            sqlParameters.Add(new OleDbParameter("ShopCode", cbShopCodes.Text.Trim()));
             DataTable dt = new DataTable();
             dt = SQLHelper.GetDataTable(strQry, sqlParameters, ref strErrorMessage);
             if (strErrorMessage != "")

@@ -41,7 +41,7 @@ namespace PawnManagement
 
             // The amount is trimmed and parsed as an int before conversion to words. A decimal
             // amount such as "5000.50" or an empty box throws here, before any query is queued.
-            parameterList.Add(new OleDbParameter("AmountInWords", ConvertNumbersToWords.NumberToWords(int.Parse(tbxAmount.Text.Trim().ToString()))));
+            parameterList.Add(new OleDbParameter("AmountInWords", ConvertNumbersToWords.NumberToWords(int.Parse(tbxAmount.Text.Trim()))));
             parameterList.Add(new OleDbParameter("Type", cbType.Text.ToString()));
             parameterList.Add(new OleDbParameter("GrossWeight", tbxweight.Text));
             parameterList.Add(new OleDbParameter("Deduction", tbxDeductions.Text));
@@ -57,7 +57,7 @@ namespace PawnManagement
             parameterList.Add(new OleDbParameter("Redeemed", "N"));
             parameterList.Add(new OleDbParameter("PledgeCreatedBy", FormMain.username));
             parameterList.Add(new OleDbParameter("PledgeCreatedOn", System.DateTime.Now.ToString()));
-            parameterList.Add(new OleDbParameter("temp5", tbxTotalInterest.Text.Trim().ToString()));
+            parameterList.Add(new OleDbParameter("temp5", tbxTotalInterest.Text.Trim()));
             // In individual-weight mode the two article columns are built by separate helpers.
             // Otherwise both hold the same combined article string.
             if (FormMain.boolwithIndividualWeight)
@@ -211,7 +211,7 @@ listQueries.Add("insert into tblVouchers(VoucherDate, VoucherNumber, VoucherCode
                         voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherNumber", long.Parse(voucherNumber) + 1));
                         voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherCode", voucherCodeInterestGirvi));
                         voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherName", voucherNameInterestGirvi));
-                        voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim().ToString() + " INTEREST GIRVI " + cbShopCodes.Text));
+                        voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim() + " INTEREST GIRVI " + cbShopCodes.Text));
                         voucherCommandInterestGirvi.Add(new OleDbParameter("LedgerCode","B1"));
                         voucherCommandInterestGirvi.Add(new OleDbParameter("JammaOrNovae","JAMMA"));
                         // The interest voucher amount is the same text that is stored on the bill
@@ -250,7 +250,7 @@ listQueries.Add("insert into tblVouchers(VoucherDate, VoucherNumber, VoucherCode
                         voucherCommand.Add(new OleDbParameter("VoucherNumber", voucherNumber));
                         voucherCommand.Add(new OleDbParameter("VoucherCode", voucherCode));
                         voucherCommand.Add(new OleDbParameter("VoucherName", voucherName));
-                        voucherCommand.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim().ToString() + " PledgeBillNumber " + cbShopCodes.Text));
+                        voucherCommand.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim() + " PledgeBillNumber " + cbShopCodes.Text));
                         voucherCommand.Add(new OleDbParameter("LedgerCode", "G1"));
                         voucherCommand.Add(new OleDbParameter("JammaOrNovae", "NOVAE"));
                         voucherCommand.Add(new OleDbParameter("Amount", tbxAmount.Text.Trim()));
@@ -271,7 +271,7 @@ listQueries.Add("insert into tblVouchers(VoucherDate, VoucherNumber, VoucherCode
                             voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherNumber", long.Parse(voucherNumber) + 1));
                             voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherCode", voucherCodeInterestGirvi));
                             voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherName", voucherNameInterestGirvi));
-                            voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim().ToString()+" INTEREST GIRVI "+cbShopCodes.Text));
+                            voucherCommandInterestGirvi.Add(new OleDbParameter("VoucherDescription", tbxBillNumber.Text.Trim()+" INTEREST GIRVI "+cbShopCodes.Text));
                             voucherCommandInterestGirvi.Add(new OleDbParameter("LedgerCode", "B1"));
                             voucherCommandInterestGirvi.Add(new OleDbParameter("JammaOrNovae", "JAMMA"));
                             voucherCommandInterestGirvi.Add(new OleDbParameter("Amount", tbxTotalInterest.Text));
@@ -294,7 +294,7 @@ listQueries.Add("insert into tblVouchers(VoucherDate, VoucherNumber, VoucherCode
             if (strResult == "Done")
             {
                 //-------store log of activity------------
-                PawnManagementClass.InsertIntoHistory("PLEDGE NEW","New pledge" + tbxBillNumber.Text + " created for " + tbxCustomerCode.Text.Trim().ToString(),
+                PawnManagementClass.InsertIntoHistory("PLEDGE NEW","New pledge" + tbxBillNumber.Text + " created for " + tbxCustomerCode.Text.Trim(),
                     "", "", FormMain.username, System.DateTime.Now.ToString());
                 // A new pledge prints the ticket, sets who holds it, clears the form and returns
                 // focus to the shop code.

@@ -104,7 +104,7 @@ namespace PawnManagement
                                                                                             tbxPincode.Text,
                                                                                             tbxPhoneNumber.Text,
 
-                                                                                            ConvertNumbersToWords.NumberToWords(int.Parse(tbxAmount.Text.Trim().ToString())),
+                                                                                            ConvertNumbersToWords.NumberToWords(int.Parse(tbxAmount.Text.Trim())),
                                                                                             cbType.Text.Trim(),
                                                                                             tbxweight.Text,
                                                                                             tbxDeductions.Text,
@@ -120,7 +120,7 @@ namespace PawnManagement
                                                                                             "N",
                                                                                             FormMain.username,
                                                                                             DateTime.Now.ToString(),
-                                                                                            tbxTotalInterest.Text.Trim().ToString(),
+                                                                                            tbxTotalInterest.Text.Trim(),
                                                                                             getPledgeArticlesCombined(),
                                                                                             getPledgeArticlesCombined(),
                                                                                             getPledgeArticlesCombined(),
@@ -141,7 +141,7 @@ namespace PawnManagement
                 // The loan voucher is found by its narration key "<bill> PledgeBillNumber <shop>".
                 // That key must match the text used when the voucher was created, or no row is
                 // found and the amount is left unchanged.
-                DataTable dtRokadNumberGetterForThisBillNumberStockCode1 = VoucherClass.getVoucherNumberAndDate(tbxBillNumber.Text.Trim().ToString() + " PledgeBillNumber " + cbShopCodes.Text);
+                DataTable dtRokadNumberGetterForThisBillNumberStockCode1 = VoucherClass.getVoucherNumberAndDate(tbxBillNumber.Text.Trim() + " PledgeBillNumber " + cbShopCodes.Text);
                 if (dtRokadNumberGetterForThisBillNumberStockCode1 != null && dtRokadNumberGetterForThisBillNumberStockCode1.Rows.Count > 0)
                 {
                     // A voucher whose day book is already closed is skipped. The pledge still
@@ -159,7 +159,7 @@ namespace PawnManagement
                                                                                                                                     dtRokadNumberGetterForThisBillNumberStockCode1.Rows[0]["voucherNumber"].ToString(),
                                                                                                                                     voucherCode,
                                                                                                                                     voucherName,
-                                                                                                                                    tbxBillNumber.Text.Trim().ToString() + " PledgeBillNumber " + cbShopCodes.Text,
+                                                                                                                                    tbxBillNumber.Text.Trim() + " PledgeBillNumber " + cbShopCodes.Text,
                                                                                                                                     "G1",
                                                                                                                                     "NOVAE",
                                                                                                                                     double.Parse(tbxAmount.Text.Trim()), out strRokadUpdateQuery);
@@ -173,7 +173,7 @@ namespace PawnManagement
                 // This does the same for the interest voucher, keyed by "<bill> INTEREST GIRVI
                 // <shop>" and written with the B1/JAMMA codes. Its amount comes from
                 // tbxTotalInterest, which is parsed without trimming.
-                DataTable dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber = VoucherClass.getVoucherNumberAndDate(tbxBillNumber.Text.Trim().ToString() + " INTEREST GIRVI " + cbShopCodes.Text);
+                DataTable dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber = VoucherClass.getVoucherNumberAndDate(tbxBillNumber.Text.Trim() + " INTEREST GIRVI " + cbShopCodes.Text);
                 if (dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber != null && dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber.Rows.Count > 0)
                 {
                     if (PawnManagementClass.checkIfRokadFinished(dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber.Rows[0]["VoucherDate"].ToString()) == false)
@@ -184,7 +184,7 @@ namespace PawnManagement
                                                                                                                                         dtRokadNumberGetterForThisBillNumberInterestGirviCheckIfPledgeBilLNumber.Rows[0]["VoucherNumber"].ToString(),
                                                                                                                                         voucherCodeInterestGirvi,
                                                                                                                                         voucherNameInterestGirvi,
-                                                                                                                                        tbxBillNumber.Text.Trim().ToString() + " INTEREST GIRVI " + cbShopCodes.Text,
+                                                                                                                                        tbxBillNumber.Text.Trim() + " INTEREST GIRVI " + cbShopCodes.Text,
                                                                                                                                         "B1",
                                                                                                                                         "JAMMA",
                                                                                                                                         double.Parse(tbxTotalInterest.Text), out strRokadQueryInterestGirviUpdate);
@@ -211,17 +211,17 @@ namespace PawnManagement
                 {
                     // This reads strCustomerName with ToString(), so a null name throws here. The
                     // empty catch below absorbs that, and the history row is then not written.
-                    strNewValues = "New values are " + "\n customerCode = " + tbxCustomerCode.Text.Trim().ToString() +
+                    strNewValues = "New values are " + "\n customerCode = " + tbxCustomerCode.Text.Trim() +
                                                         "\ncustomerName = " + strCustomerName.ToString() +
-                                                        "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
-                                                        "\nAddress2 = " + tbxAddress2.Text.Trim().ToString() +
-                                                        "\nWeight = " + tbxweight.Text.Trim().ToString() +
-                                                        "\ndeductions = " + tbxDeductions.Text.Trim().ToString() +
-                                                        "\nnetweight = " + tbxNetWeight.Text.Trim().ToString() +
-                                                        "\nvalue = " + tbxValue.Text.Trim().ToString() +
-                                                        "\nAmount = " + tbxAmount.Text.Trim().ToString() +
-                                                        "\nBillDate = " + tbxBillDate.Text.Trim().ToString() +
-                                                        "\nInterestRate = " + tbxInteresRate.Text.Trim().ToString() +
+                                                        "\nAddress1 = " + tbxAddress1.Text.Trim() +
+                                                        "\nAddress2 = " + tbxAddress2.Text.Trim() +
+                                                        "\nWeight = " + tbxweight.Text.Trim() +
+                                                        "\ndeductions = " + tbxDeductions.Text.Trim() +
+                                                        "\nnetweight = " + tbxNetWeight.Text.Trim() +
+                                                        "\nvalue = " + tbxValue.Text.Trim() +
+                                                        "\nAmount = " + tbxAmount.Text.Trim() +
+                                                        "\nBillDate = " + tbxBillDate.Text.Trim() +
+                                                        "\nInterestRate = " + tbxInteresRate.Text.Trim() +
                                                         "\nArticles are " + "\n";
 
                     // oldValues is expected to have been captured when the pledge was loaded. The

@@ -792,8 +792,8 @@ namespace PawnManagement
             // redemptionamount.
             String strQry = "select *, temp1 as interestrate,temp2 as interest,temp3 as finalinterest,temp4 as redemptionamount from tblpledge where BillNumber=@BillNumber and ShopCode = @ShopCode";
             List<System.Data.OleDb.OleDbParameter> oleDBParam = new List<System.Data.OleDb.OleDbParameter>();
-            oleDBParam.Add(new System.Data.OleDb.OleDbParameter("BillNumber", tbxBillNumber.Text.Trim().ToString()));
-            oleDBParam.Add(new System.Data.OleDb.OleDbParameter("ShopCode", cbShopCodes.Text.Trim().ToString()));
+            oleDBParam.Add(new System.Data.OleDb.OleDbParameter("BillNumber", tbxBillNumber.Text.Trim()));
+            oleDBParam.Add(new System.Data.OleDb.OleDbParameter("ShopCode", cbShopCodes.Text.Trim()));
             DataTable dtBillDetails = new DataTable();
             dtBillDetails = SQLHelper.GetDataTable(strQry, oleDBParam, ref error);
             if (error != "")
@@ -830,16 +830,16 @@ namespace PawnManagement
                         tbxInteresRate.Text = dtBillDetails.Rows[0]["InterestRate"].ToString();
                         tbxOldBillNumber.Text = dtBillDetails.Rows[0]["OldBillNumber"].ToString();
                         // The customer name is the one stored on the bill.
-                        oldValues = "old values are \n customerCode = " + tbxCustomerCode.Text.Trim().ToString()
-                            + "\ncustomerName = " + dtBillDetails.Rows[0]["CustomerName"].ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim().ToString() +
-                            "\nAddress2 = " + tbxAddress2.Text.Trim().ToString() + "\nWeight = " + tbxweight.Text.Trim().ToString() +
-                            "\ndeductions = " + tbxDeductions.Text.Trim().ToString() + "\nnetweight = " + tbxNetWeight.Text.Trim().ToString() +
-                            "\nvalue = " + tbxValue.Text.Trim().ToString() + "\nAmount = " + tbxAmount.Text.Trim().ToString() +
-                            "\nBillDate = " + tbxBillDate.Text.Trim().ToString() + "\nInterestRate = " + tbxInteresRate.Text.Trim().ToString()
+                        oldValues = "old values are \n customerCode = " + tbxCustomerCode.Text.Trim()
+                            + "\ncustomerName = " + dtBillDetails.Rows[0]["CustomerName"].ToString() + "\nAddress1 = " + tbxAddress1.Text.Trim() +
+                            "\nAddress2 = " + tbxAddress2.Text.Trim() + "\nWeight = " + tbxweight.Text.Trim() +
+                            "\ndeductions = " + tbxDeductions.Text.Trim() + "\nnetweight = " + tbxNetWeight.Text.Trim() +
+                            "\nvalue = " + tbxValue.Text.Trim() + "\nAmount = " + tbxAmount.Text.Trim() +
+                            "\nBillDate = " + tbxBillDate.Text.Trim() + "\nInterestRate = " + tbxInteresRate.Text.Trim()
                             + "\nArticles are \n";
                         getdgvArticles();
                         oldValues += oldValuesArticles;
-                        getPicture(tbxCustomerCode.Text.Trim().ToString());
+                        getPicture(tbxCustomerCode.Text.Trim());
                         tbxReleaseDate.Text = dtBillDetails.Rows[0].Field<DateTime>("ReleaseDate").ToString("dd/MM/yyyy");
                         tbxReminder.Text = dtBillDetails.Rows[0]["Reminder"].ToString();
                         tbxPurpose.Text = dtBillDetails.Rows[0]["Purpose"].ToString();

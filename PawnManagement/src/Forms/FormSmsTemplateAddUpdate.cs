@@ -151,9 +151,9 @@ namespace PawnManagement.Forms
             {
                 // The duplicate check runs before the empty-field check, so an empty name is still
                 // looked up as a template name first.
-                if (!SmsTemplateClass.checkIfTemplateNameAlreadyExists(tbxTemplateName.Text.Trim().ToString()))
+                if (!SmsTemplateClass.checkIfTemplateNameAlreadyExists(tbxTemplateName.Text.Trim()))
                 {
-                    if (tbxTemplateName.Text.Trim().ToString() != "" && tbxTemplate.Text.Trim().ToString() != "" && cbPurpose.Text.Trim().ToString() != "")
+                    if (tbxTemplateName.Text.Trim() != "" && tbxTemplate.Text.Trim() != "" && cbPurpose.Text.Trim() != "")
                     {
                         // Purpose must be one of the loaded items; if it is not, focus goes back
                         // to the combo box and no message is shown.
@@ -188,9 +188,9 @@ namespace PawnManagement.Forms
                 // Renaming is allowed: the duplicate check runs only when the trimmed name differs
                 // from the name the form was opened with, so keeping the same name never collides
                 // with the template's own row.
-                if ((strTemplateName == tbxTemplateName.Text.Trim()) || (strTemplateName != tbxTemplateName.Text.Trim() && !SmsTemplateClass.checkIfTemplateNameAlreadyExists(tbxTemplateName.Text.Trim().ToString())))
+                if ((strTemplateName == tbxTemplateName.Text.Trim()) || (strTemplateName != tbxTemplateName.Text.Trim() && !SmsTemplateClass.checkIfTemplateNameAlreadyExists(tbxTemplateName.Text.Trim())))
                 {
-                    if (tbxTemplateName.Text.Trim().ToString() != "" && tbxTemplate.Text.Trim().ToString() != "" && cbPurpose.Text.Trim().ToString() != "")
+                    if (tbxTemplateName.Text.Trim() != "" && tbxTemplate.Text.Trim() != "" && cbPurpose.Text.Trim() != "")
                     {
                        if (cbPurpose.Items.Contains(cbPurpose.Text))
                         {

@@ -109,7 +109,7 @@ namespace PawnManagement.Forms
                 {
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\" + customerCode + ".png", FileMode.Open, FileAccess.Read))
                     {
-                        using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                        using (Image loadedImage = Image.FromStream(fileStream))
                         {
                             this.picProfilePhoto.Image = new Bitmap(loadedImage);
                         }
@@ -122,7 +122,7 @@ namespace PawnManagement.Forms
                         return;
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\noPhoto.png", FileMode.Open, FileAccess.Read))
                     {
-                        using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                        using (Image loadedImage = Image.FromStream(fileStream))
                         {
                             this.picProfilePhoto.Image = new Bitmap(loadedImage);
                         }
@@ -184,10 +184,10 @@ namespace PawnManagement.Forms
                 }
                 // The photo path uses tbxCustomerCode rather than the customerCode argument.
                 // Callers must set that text box first, as Load and the Enter key handler do.
-                if (File.Exists(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim().ToString() + ".png"))
+                if (File.Exists(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim() + ".png"))
                 {
-                    using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim().ToString() + ".png", FileMode.Open, FileAccess.Read))
-                    using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                    using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\" + this.tbxCustomerCode.Text.Trim() + ".png", FileMode.Open, FileAccess.Read))
+                    using (Image loadedImage = Image.FromStream(fileStream))
                     {
                         this.picProfilePhoto.Image = new Bitmap(loadedImage);
                     }
@@ -197,7 +197,7 @@ namespace PawnManagement.Forms
                     if (!File.Exists(FormMain.startUpPath + "Photos\\noPhoto.png"))
                         return;
                     using (FileStream fileStream = new FileStream(FormMain.startUpPath + "Photos\\noPhoto.png", FileMode.Open, FileAccess.Read))
-                    using (Image loadedImage = Image.FromStream((Stream)fileStream))
+                    using (Image loadedImage = Image.FromStream(fileStream))
                     {
                         this.picProfilePhoto.Image = new Bitmap(loadedImage);
                     }
@@ -288,7 +288,7 @@ namespace PawnManagement.Forms
             this.getCustomerDetails(this.CustomerCode);
             this.dgvCustomerDetails.Visible = false;
             this.getDataGridViews();
-            PawnManagementClass.InsertIntoHistory("VIEW CUSTOMER PLEDGE DETAILS", this.tbxCustomerCode.Text.Trim().ToString() + "Customer pledge Details  Viewed", "", "", FormMain.username, DateTime.Now.ToString());
+            PawnManagementClass.InsertIntoHistory("VIEW CUSTOMER PLEDGE DETAILS", this.tbxCustomerCode.Text.Trim() + "Customer pledge Details  Viewed", "", "", FormMain.username, DateTime.Now.ToString());
         }
 
         /// <summary>
