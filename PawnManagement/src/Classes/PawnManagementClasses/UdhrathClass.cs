@@ -122,14 +122,14 @@ namespace PawnManagement.Classes.PawnManagementClasses
                     double dblParsedAmount;
                     if (inDataRow["jamma"] != null && double.TryParse(inDataRow["jamma"].ToString(), out dblParsedAmount))
                     {
-                        sumJammaAmount = sumJammaAmount + double.Parse(inDataRow["jamma"].ToString());
-                        Balance = Balance + double.Parse(inDataRow["jamma"].ToString());
+                        sumJammaAmount = sumJammaAmount + dblParsedAmount;
+                        Balance = Balance + dblParsedAmount;
                     }
 
                     if (inDataRow["novae"] != null && double.TryParse(inDataRow["novae"].ToString(), out dblParsedAmount))
                     {
-                        sumNovaeAmount = sumNovaeAmount + double.Parse(inDataRow["novae"].ToString());
-                        Balance = Balance - double.Parse(inDataRow["novae"].ToString());
+                        sumNovaeAmount = sumNovaeAmount + dblParsedAmount;
+                        Balance = Balance - dblParsedAmount;
                     }
                     inDataRow["Balance"] = Balance;
                 }
