@@ -174,8 +174,11 @@ namespace PawnManagement.Tests
             {
                 double balanceAmount = 0, balanceInterest = 0, amount = 0, charged = 0, less = 0;
                 string result = "";
-                return (double)InterestCalculationClass.return_DataTable_Calculate_Interest("S1", "1", new DateTime(2024, 3, 1), redeemed, 10000, "SIMPLE", 24, minimumOneMonth, reduceFirstMonth,
-                    "15 DAYS INTEREST FOR EVEN ONE EXTRA DAY", false, 12, 12, false, "", ref balanceAmount, ref balanceInterest, ref amount, ref charged, ref less, ref result).Rows[0]["Interest"];
+                var table = InterestCalculationClass.return_DataTable_Calculate_Interest("S1", "1", new DateTime(2024, 3, 1), redeemed, 10000, "SIMPLE", 24, minimumOneMonth, reduceFirstMonth,
+                    "15 DAYS INTEREST FOR EVEN ONE EXTRA DAY", false, 12, 12, false, "", ref balanceAmount, ref balanceInterest, ref amount, ref charged, ref less, ref result);
+                // The interest is handed back as well as written to the table.
+                Assert.Equal((double)table.Rows[0]["Interest"], charged);
+                return charged;
             };
             Assert.Equal(0, interest(new DateTime(2024, 3, 11), false, true));
             Assert.Equal(200, interest(new DateTime(2024, 3, 1), true, false));

@@ -138,8 +138,9 @@ namespace PawnManagement.Classes.PawnManagementClasses
             dBALANCEAMOUNT = dBalanceAmount;
             dBALANCEINTEREST = dBalanceInterest;
             dAmount = doublePrincipal;
-            // The ref dInterest handed back to the caller is always 0 here, whichever path ran.
-            dInterest = 0;
+            // The ref dInterest handed back to the caller is the table's total interest, whichever
+            // path ran.
+            double.TryParse(dt.Compute("SUM(Interest)", string.Empty).ToString(), out dInterest);
 
             return dt;
         }
