@@ -428,11 +428,12 @@ namespace PawnManagement
 
         private void tbxPureWeight_Enter(object sender, EventArgs e)
         {
-            if (FormMain.boolwithIndividualWeight == false)
+            double netWeight;
+            if (FormMain.boolwithIndividualWeight == false && double.TryParse(tbxNetWeight.Text, out netWeight))
             {
                 // Pure weight is net weight times the default purity percent; for example 10 g at
-                // 91.6 gives 9.16. An empty or non-numeric net weight throws.
-                tbxPureWeight.Text = (double.Parse(tbxNetWeight.Text) * double.Parse(GramRateClass.getDefaultPurity(cbType.Text)) / 100).ToString();
+                // 91.6 gives 9.16. An empty or non-numeric net weight leaves the box as it is.
+                tbxPureWeight.Text = (netWeight * double.Parse(GramRateClass.getDefaultPurity(cbType.Text)) / 100).ToString();
             }
         }
 

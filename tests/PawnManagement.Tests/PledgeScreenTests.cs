@@ -191,6 +191,8 @@ namespace PawnManagement.Tests
             Started(main =>
             {
                 var f = Open(main, "pledgeToolStripMenuItem");
+                // The pure weight box can be reached before there is any net weight.
+                Field<TextBox>(f, "tbxPureWeight").Select();
                 Enter(f, "30000");
                 FormMain.licenceValidTill = DateTime.MinValue;
                 var answers = new Dialogs().Answer(DialogResult.OK);
