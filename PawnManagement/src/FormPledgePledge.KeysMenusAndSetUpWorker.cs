@@ -303,6 +303,7 @@ namespace PawnManagement
                 }
                 else if (e.Result is Exception)
                 {
+                    MessageBox.Show("Error: " + ((Exception)e.Result).Message);
                 }
             }
         }

@@ -339,6 +339,16 @@ namespace PawnManagement.Tests
                 Assert.Equal("3", Field<DataGridView>(f, "dgvAuctionedPledges").Rows.Cast<DataGridViewRow>().Single().Cells["BillNumber"].Value);
                 view.SelectedItem = "PENDING";
                 Assert.Equal("30600.00", Field<TextBox>(f, "tbxTotalAmountPlusInterest").Text);
+
+                // A pledge whose scheme was deleted cannot be worked out: the load says so.
+                Run("delete from tblIntSetting where InterestScheme = 'SIMPLE_INT'");
+                var answers = new Dialogs().Answer(DialogResult.OK);
+                using (answers)
+                {
+                    PickCustomer(f, "RA");
+                    Assert.True(Pump(() => answers.Messages.Count == 1));
+                }
+                Assert.StartsWith("Error: ", answers.Messages[0]);
             });
         }
 
