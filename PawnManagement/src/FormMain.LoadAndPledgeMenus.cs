@@ -587,10 +587,8 @@ namespace PawnManagement
                 pnlMain.Controls.Add(form);
                 form.Show();
                 pnlMain.Select();
-                // Looking up by name finds the first FormPledgePledge in the panel, which may be
-                // another pledge screen already open rather than the one just added.
-                pnlMain.Controls.SetChildIndex(pnlMain.Controls["FormPledgePledge"], pnlMain.Controls.Count - 1);
-                pnlMain.Controls["FormPledgePledge"].BringToFront();
+                pnlMain.Controls.SetChildIndex(form, pnlMain.Controls.Count - 1);
+                form.BringToFront();
                 form.Controls["pnlShopCodes"].Controls["cbShopCodes"].Select();
             }
         }
@@ -615,8 +613,8 @@ namespace PawnManagement
                 pnlMain.Controls.Add(form);
                 form.Show();
                 pnlMain.Select();
-                pnlMain.Controls.SetChildIndex(pnlMain.Controls["FormPledgePledge"], pnlMain.Controls.Count - 1);
-                pnlMain.Controls["FormPledgePledge"].BringToFront();
+                pnlMain.Controls.SetChildIndex(form, pnlMain.Controls.Count - 1);
+                form.BringToFront();
                 form.Controls["pnlShopCodes"].Controls["cbShopCodes"].Select();
             }
         }
@@ -660,8 +658,8 @@ namespace PawnManagement
                     pnlMain.Controls.Add(form);
                     form.Show();
                     pnlMain.Select();
-                    pnlMain.Controls.SetChildIndex(pnlMain.Controls["FormPledgePledge"], pnlMain.Controls.Count - 1);
-                    pnlMain.Controls["FormPledgePledge"].BringToFront();
+                    pnlMain.Controls.SetChildIndex(form, pnlMain.Controls.Count - 1);
+                    form.BringToFront();
                     form.Controls["pnlShopCodes"].Controls["cbShopCodes"].Select();
 
                 }

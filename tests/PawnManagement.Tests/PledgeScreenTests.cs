@@ -222,7 +222,12 @@ namespace PawnManagement.Tests
             Started(main =>
             {
                 FormMain.licenceValidTill = DateTime.Today.AddYears(1);
+                // Opened over the other two pledge screens, it is the one in front.
+                Open(main, "pledgeToolStripMenuItem");
+                using (new Dialogs())
+                    Open(main, "pledgeEditToolStripMenuItem");
                 var f = Open(main, "oldPledgeToolStripMenuItem");
+                Assert.Equal("OLD PLEDGE", f.Tag);
                 Field<ComboBox>(f, "cbShopCodes").Text = "S1";
                 var bill = Field<TextBox>(f, "tbxBillNumber");
                 bill.Select();
