@@ -290,7 +290,7 @@ namespace PawnManagement
 
             String billDateToUse = "";
             // The voucher date follows the rokad date when one is set, otherwise today, both as
-            // dd/MM/yyyy so that DateTime.Parse below reads them back under the same format.
+            // dd/MM/yyyy, which DateTime.ParseExact below reads back under the same format.
             String bilNumberToUse = "";
             // Interest voucher amount is the total interest box, parsed with double.Parse only
             // when the first month's interest is reduced.
@@ -315,7 +315,7 @@ namespace PawnManagement
             // box, so a blank or non-numeric amount throws after the pledge and articles rows are
             // already queued.
             Forms.FormMultipleReleaseNew.dtVouchers.Rows.Add(new object[] {
-                                                "PLEDGE", cbShopCodes.Text, DateTime.Parse(billDateToUse), bilNumberToUse,
+                                                "PLEDGE", cbShopCodes.Text, DateTime.ParseExact(billDateToUse, "dd/MM/yyyy", null), bilNumberToUse,
                                                 voucherCode,voucherName,
                                                tbxBillNumber.Text+ " PledgeBillNumber "+cbShopCodes.Text, "G1",
                                                 "NOVAE", double.Parse(tbxAmount.Text.Trim()), strSerialNumber
@@ -327,7 +327,7 @@ namespace PawnManagement
             if (FormMain.boolReduceFirstMonthInterst)
             {
                 Forms.FormMultipleReleaseNew.dtVouchers.Rows.Add(new object[] {
-                                                "PLEDGE INTEREST", cbShopCodes.Text, DateTime.Parse(billDateToUse), (Int64.Parse(bilNumberToUse)+1).ToString(),
+                                                "PLEDGE INTEREST", cbShopCodes.Text, DateTime.ParseExact(billDateToUse, "dd/MM/yyyy", null), (Int64.Parse(bilNumberToUse)+1).ToString(),
                                                 voucherCodeInterestGirvi,voucherNameInterestGirvi,
                                                tbxBillNumber.Text+ " INTEREST GIRVI "+cbShopCodes.Text, "B1",
                                                 "JAMMA", double.Parse(amount), strSerialNumber
