@@ -183,9 +183,9 @@ namespace PawnManagement.Forms
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
